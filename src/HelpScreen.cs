@@ -48,7 +48,7 @@ public class HelpScreen : MonoBehaviour
 
 
         Obj[0].SetActive(false);
-        EnergyManager.syokai = 0;
+        suuji.syokai = 0;
 
     }
 
@@ -73,7 +73,7 @@ public class HelpScreen : MonoBehaviour
 
         if (Input.GetButtonDown("Fire1") && osi == 0)
         {
-            SoundEffects.toto[1] = 1;
+            se.toto[1] = 1;
             osi = 1;
 
             datatext.textData();

@@ -339,12 +339,12 @@ public class MonsterDetailView : MonoBehaviour
 
 
     /// <summary>
-    /// Close handler for the panel; unlike OnDisable, it also sets the SoundEffects.toto entry
+    /// Close handler for the panel; unlike OnDisable, it also sets the se.toto entry
     /// before hiding Obj[0].
     /// </summary>
     public void kyann()
     {
-        SoundEffects.toto[2] = 1;
+        se.toto[2] = 1;
         Obj[0].SetActive(false);
     }
 

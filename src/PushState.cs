@@ -1,10 +1,10 @@
 using UnityEngine;
 
-public class PushState : MonoBehaviour
+public class osikko : MonoBehaviour
 {
 
-    public static int holdingInMenu = 0;
-    public static int holdingInBattle;
+    public static int osiko = 0;
+    public static int osiko2;
 
     public static bool push;
 
@@ -29,22 +29,22 @@ public class PushState : MonoBehaviour
         {
             if (push)
             {
-                holdingInBattle = 1;
+                osiko2 = 1;
             }
             else
             {
-                holdingInBattle = 0;
+                osiko2 = 0;
             }
         }
         else
         {
             if (push)
             {
-                holdingInMenu = 1;
+                osiko = 1;
             }
             else
             {
-                holdingInMenu = 0;
+                osiko = 0;
             }
         }
     }

@@ -21,7 +21,7 @@ public class RestoreButton : MonoBehaviour {
 	}
 
 	public void RestoreButtonClicked() {
-		SoundEffects.toto[3] = 1;
+		se.toto[3] = 1;
 		// Both guards return before the flag or any restore, so off these players or offline
 		// nothing is requested.
 		if(Application.platform != RuntimePlatform.IPhonePlayer && Application.platform != RuntimePlatform.OSXPlayer){

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Advertisements;
 
-public class SoundEffects : MonoBehaviour
+public class se : MonoBehaviour
 {
 
 

@@ -60,7 +60,7 @@ public class TextSaveScript : MonoBehaviour
             }
             else
             {
-                EnergyManager.HenndouSukiti(350);
+                suuji.HenndouSukiti(350);
                 menubutton.ZennMesseOpne = 1105;
                 menubutton.yoyaku[3] = 1;
                 PlayerPrefs.SetInt("yoyakuPP" + 3, 1);
@@ -120,7 +120,7 @@ public class TextSaveScript : MonoBehaviour
             }
 
         }
-        SoundEffects.toto[1] = 1;
+        se.toto[1] = 1;
         menubutton.syaname = inputField.text;
         PlayerPrefs.SetString("syanamePP", inputField.text);
         var menu = refObj.GetComponent<menubutton>();

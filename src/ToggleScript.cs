@@ -2,7 +2,7 @@
  * Stores one on/off option in PlayerPrefs, chosen by sikibetu. Options 1 to 3 use the keys
  * baruopuAPP, baruopuBPP and baruopuCPP, and higher numbers use baruopuPP plus the number, such as
  * baruopuPP7. Start sets the toggle from the stored value, and ChangeToggle writes 1 or 0 back
- * when the player flips it. Some options also change Barunn time limits or BgmState flags. The
+ * when the player flips it. Some options also change Barunn time limits or bgm flags. The
  * stored value is read only in Start, so other code sees a change only through the saved key or
  * the static fields set here.
  */
@@ -254,14 +254,14 @@ public class ToggleScript : MonoBehaviour
         }
         else if (sikibetu == 7)
         {
-            // The saved flag is read before it is overwritten, so BgmState.Bgm[1] is raised only
+            // The saved flag is read before it is overwritten, so bgm.Bgm[1] is raised only
             // on a real change from off to on. A second on event, with the flag already 1, does
             // nothing.
             if (toggle.isOn)
             {
                 if (PlayerPrefs.GetInt("baruopuPP" + 7, 0) == 0)
                 {
-                    BgmState.Bgm[1] = 1;
+                    bgm.Bgm[1] = 1;
                 }
                 PlayerPrefs.SetInt("baruopuPP" + 7, 1);
             }
@@ -272,12 +272,12 @@ public class ToggleScript : MonoBehaviour
         }
         else if (sikibetu == 8)
         {
-            // Uses the same off-to-on check as option 7, but raises BgmState.Bgm[19].
+            // Uses the same off-to-on check as option 7, but raises bgm.Bgm[19].
             if (toggle.isOn)
             {
                 if (PlayerPrefs.GetInt("baruopuPP" + 8, 0) == 0)
                 {
-                    BgmState.Bgm[19] = 1;
+                    bgm.Bgm[19] = 1;
                 }
                 PlayerPrefs.SetInt("baruopuPP" + 8, 1);
             }

@@ -1,8 +1,8 @@
 /*
  * Fills one battle list row from the databatoru tables for BattleId: name, two reward values, up
  * to three enemy levels colored by element, total strength, position out of 10, win count and
- * enemy icons. All of this runs once in Awake after the static IdOffset is added, so IdOffset must
- * be set before the row is created. Setting IdOffset to 999 later makes every row destroy itself
+ * enemy icons. All of this runs once in Awake after the static idH is added, so idH must
+ * be set before the row is created. Setting idH to 999 later makes every row destroy itself
  * in Update. Texts needs at least ten entries and tekiIcon at least six.
  */
 using UnityEngine;
@@ -17,12 +17,12 @@ public class batoitirann : MonoBehaviour {
 	//表示するテキスト
 	public Text[] Texts;
 
-	public static int IdOffset;
+	public static int idH;
     
 	// Use this for initialization
 	void Awake () 
 	{
-        BattleId += IdOffset;
+        BattleId += idH;
         string kuuhaku = string.Empty;
         // The position within the selected company's group is BattleId minus SentakuKaisya times
         // 10. With SentakuKaisya 2, battle 25 gives 5 and shows tekiIcon[4], and battle 30 gives
@@ -169,7 +169,7 @@ public class batoitirann : MonoBehaviour {
         {
             return;
         }
-        SoundEffects.toto[1] = 1;
+        se.toto[1] = 1;
         battle.BatoId = BattleId;
         menubutton.BatoHensei = 1;
     }
@@ -178,18 +178,18 @@ public class batoitirann : MonoBehaviour {
     /// </summary>
 	public void batoruerabu0()
 	{
-        // When energy is short, only SoundEffects.toto[2] is raised and nothing is spent.
+        // When energy is short, only se.toto[2] is raised and nothing is spent.
         // Otherwise battle.EnaNow is deducted before BatoNow is set, so 30 energy and a cost of 10
         // leaves 20.
-        if(EnergyManager.enaji<battle.EnaNow)
+        if(suuji.enaji<battle.EnaNow)
         {
-            SoundEffects.toto[2] = 1;
+            se.toto[2] = 1;
             return;
         }
-        EnergyManager.enaji -= battle.EnaNow;
-        EnergyManager.suujisinn = 1;
-		SoundEffects.toto[1]=1;
-        BgmState.Bgm[0] = 1;
+        suuji.enaji -= battle.EnaNow;
+        suuji.suujisinn = 1;
+		se.toto[1]=1;
+        bgm.Bgm[0] = 1;
         battle.BatoId =BattleId;
 		battle.BatoNow =1;
         menubutton.kikanntome = 1;
@@ -198,7 +198,7 @@ public class batoitirann : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		if (IdOffset == 999)
+		if (idH == 999)
 		{
 			Destroy(gameObject);
 		}

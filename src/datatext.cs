@@ -5,7 +5,7 @@
  * SlotIndex into an absolute job index using the shared BaseIndexOffset. It then fills its labels
  * from the datahakenn job tables and computes a success rate from the stats of the staff member in
  * the selected dispatch slot. When the row is chosen it checks the staff member's type and level,
- * stores the job in memory and PlayerPrefs, and starts the shared DispatchTimer countdown.
+ * stores the job in memory and PlayerPrefs, and starts the shared time countdown.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -637,7 +637,7 @@ public class hakennitirann : MonoBehaviour {
         {
             menubutton.hakennNo = menubutton.hakennNo2;
             SlotIndex = datakyara.HAKE[menubutton.hakennNo2];
-            DispatchTimer.KikannEnd = 1;
+            time.KikannEnd = 1;
         }
 
         // The staff id's type comes from (id - 1) % 6: 0 or 1 is fire, 2 or 3 is water, 4 or 5 is
@@ -646,7 +646,7 @@ public class hakennitirann : MonoBehaviour {
         {//火
             if (datahakenn.Hhi[SlotIndex] == 0)
             {
-                SoundEffects.toto[2] = 1;
+                se.toto[2] = 1;
                 return;
             }
         }
@@ -654,7 +654,7 @@ public class hakennitirann : MonoBehaviour {
         {//水
             if (datahakenn.Hmizu[SlotIndex] == 0)
             {
-                SoundEffects.toto[2] = 1;
+                se.toto[2] = 1;
                 return;
             }
         }
@@ -662,7 +662,7 @@ public class hakennitirann : MonoBehaviour {
         {//木
             if (datahakenn.Hki[SlotIndex] == 0)
             {
-                SoundEffects.toto[2] = 1;
+                se.toto[2] = 1;
                 return;
             }
         }
@@ -686,12 +686,12 @@ public class hakennitirann : MonoBehaviour {
 
             // nokorimoto holds the job's full duration and nokori the remaining time, which starts
             // equal to it. starttime is the local time as Unix seconds cast to int.
-            DispatchTimer.nokorimoto[menubutton.hakennNo] = datahakenn.Htime[SlotIndex];
-            DispatchTimer.nokori[menubutton.hakennNo] = DispatchTimer.nokorimoto[menubutton.hakennNo];
-            DispatchTimer.starttime[menubutton.hakennNo] = (int)DispatchTimer.TimeUtil.GetUnixTime(System.DateTime.Now);
+            time.nokorimoto[menubutton.hakennNo] = datahakenn.Htime[SlotIndex];
+            time.nokori[menubutton.hakennNo] = time.nokorimoto[menubutton.hakennNo];
+            time.starttime[menubutton.hakennNo] = (int)time.TimeUtil.GetUnixTime(System.DateTime.Now);
 
             // A shared flag that marks a dispatch as started.
-            DispatchTimer.hakennkaisi = 1;
+            time.hakennkaisi = 1;
 
 
             // Sets the staff member's JYO to 1 before JSave writes that staff member's data.
@@ -701,7 +701,7 @@ public class hakennitirann : MonoBehaviour {
         }
         else
         {
-            SoundEffects.toto[2] = 1;
+            se.toto[2] = 1;
         }
 
     }

@@ -100,19 +100,19 @@ public class kyaraitirann : MonoBehaviour
     if(idm2 <= menubutton.SaidaiKyara){
       if(souto.syurui == 1000 && souto.soutoZokusei == 0){
    
-        if(souto.jyunn[id] % 2 == 1){
-          transform.localPosition = new Vector3(-212f, souto.jyunn[id]*96f-2380f, 0);
+        if(souto.ranks[id] % 2 == 1){
+          transform.localPosition = new Vector3(-212f, souto.ranks[id]*96f-2380f, 0);
         }else{
-          transform.localPosition = new Vector3(208f, (souto.jyunn[id]-1)*96f-2380f, 0);
+          transform.localPosition = new Vector3(208f, (souto.ranks[id]-1)*96f-2380f, 0);
         }
       }else{   
 
 
 
-        if(souto.jyunn[id] % 2 == 1){
-          transform.localPosition = new Vector3(208f, souto.jyunn[id]*96f-2380f, 0);
+        if(souto.ranks[id] % 2 == 1){
+          transform.localPosition = new Vector3(208f, souto.ranks[id]*96f-2380f, 0);
         }else{
-          transform.localPosition = new Vector3(-212f, (souto.jyunn[id]-1)*96f-2380f, 0);
+          transform.localPosition = new Vector3(-212f, (souto.ranks[id]-1)*96f-2380f, 0);
         }
 
       }

@@ -12,13 +12,13 @@ public partial class menubutton : MonoBehaviour
 				"clickwait:",
 				this.clickwait,
 				"\nmenubutton.kikanntome:",
-				this.kikanntome,
+				kikanntome,
 				"\nlogowait.AllWait:",
 				logowait.AllWait,
 				"\nBarunn.timeleft:",
 				(int)Barunn.timeleft,
 				"\ndoujiosi:",
-				this.doujiosi
+				doujiosi
 			});
 			if (this.clickwait == 1)
 			{
@@ -31,43 +31,43 @@ public partial class menubutton : MonoBehaviour
 					Debug.Log("kokokoko！");
 					if (datakyara.LV[26] == 1000000)
 					{
-						if (this.nojya == 3)
+						if (nojya == 3)
 						{
 							battle.TekiDoro = 26;
 							this.gatyaW = 0;
-							this.menuiti = 3;
+							menuiti = 3;
 							this.buttonMain4();
 							this.akahazusi();
 							this.Gatya1(0);
 							battle.TekiDoro = 26;
 							this.gatyaW = 0;
-							this.nojya = 99;
+							nojya = 99;
 						}
 						else
 						{
 							this.MenuObj[75].SetActive(false);
 						}
-						if (this.nojya < 3 && this.nojya2 == 1)
+						if (nojya < 3 && nojya2 == 1)
 						{
-							this.nojya2 = 0;
+							nojya2 = 0;
 							this.nojyade(0);
 						}
 					}
 					if (datakyara.LV[50] == 0)
 					{
-						if (this.nnojya == 3)
+						if (nnojya == 3)
 						{
-							if (this.SaidaiKyara < 60)
+							if (SaidaiKyara < 60)
 							{
-								this.SaidaiKyara = 60;
-								if (this.SaidaiKyara >= 48)
+								SaidaiKyara = 60;
+								if (SaidaiKyara >= 48)
 								{
 									for (int i = 0; i < 12; i++)
 									{
 										this.tuikakyara[i].SetActive(true);
 									}
 								}
-								if (this.SaidaiKyara >= 60)
+								if (SaidaiKyara >= 60)
 								{
 									for (int j = 12; j < 24; j++)
 									{
@@ -77,51 +77,51 @@ public partial class menubutton : MonoBehaviour
 							}
 							battle.TekiDoro = 50;
 							this.gatyaW = 0;
-							this.menuiti = 3;
+							menuiti = 3;
 							this.buttonMain4();
 							this.akahazusi();
 							this.Gatya1(0);
 							battle.TekiDoro = 50;
 							this.gatyaW = 0;
-							this.nnojya = 99;
+							nnojya = 99;
 						}
 						else
 						{
 							this.MenuObj[147].SetActive(false);
 						}
-						if (this.nnojya < 3 && this.nnojya2 == 1)
+						if (nnojya < 3 && nnojya2 == 1)
 						{
-							this.nnojya2 = 0;
+							nnojya2 = 0;
 							this.nnojyade(0);
 						}
 					}
-					if (this.yoyaku[0] == 0 && logowait.AllWait == 0)
+					if (yoyaku[0] == 0 && logowait.AllWait == 0)
 					{
 						suuji.sikinn += 1000;
-						this.ZennMesseOpne = 1100;
-						this.yoyaku[0] = 1;
+						ZennMesseOpne = 1100;
+						yoyaku[0] = 1;
 						PlayerPrefs.SetInt("yoyakuPP" + 0, 1);
 					}
 				}
 			}
-			if (kyaraitirann.yomiID == 2 && this.menuiti == 0 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
+			if (kyaraitirann.yomiID == 2 && menuiti == 0 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
 			{
-				if (this.kannbann == 0 && kyaraitirann.sentakuID != 0)
+				if (kannbann == 0 && kyaraitirann.sentakuID != 0)
 				{
 					this.MenuObj[156].SetActive(true);
 				}
-				this.kannbann = kyaraitirann.sentakuID;
-				PlayerPrefs.SetInt("kannbannPP", this.kannbann);
+				kannbann = kyaraitirann.sentakuID;
+				PlayerPrefs.SetInt("kannbannPP", kannbann);
 				suuji.jyousyousettei();
 				this.buttonitirannModoru();
 			}
-			if (kyaraitirann.yomiID == 2 && this.menuiti == 1 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
+			if (kyaraitirann.yomiID == 2 && menuiti == 1 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
 			{
-				if (this.hakenn[1] == kyaraitirann.sentakuID)
+				if (hakenn[1] == kyaraitirann.sentakuID)
 				{
-					if (datakyara.JYO[this.hakenn[1]] == 0)
+					if (datakyara.JYO[hakenn[1]] == 0)
 					{
-						this.hakenn[1] = 0;
+						hakenn[1] = 0;
 					}
 					else
 					{
@@ -129,11 +129,11 @@ public partial class menubutton : MonoBehaviour
 						kyaraitirann.yomiID = 0;
 					}
 				}
-				else if (this.hakenn[2] == kyaraitirann.sentakuID)
+				else if (hakenn[2] == kyaraitirann.sentakuID)
 				{
-					if (datakyara.JYO[this.hakenn[2]] == 0)
+					if (datakyara.JYO[hakenn[2]] == 0)
 					{
-						this.hakenn[2] = 0;
+						hakenn[2] = 0;
 					}
 					else
 					{
@@ -141,11 +141,11 @@ public partial class menubutton : MonoBehaviour
 						kyaraitirann.yomiID = 0;
 					}
 				}
-				else if (this.hakenn[3] == kyaraitirann.sentakuID)
+				else if (hakenn[3] == kyaraitirann.sentakuID)
 				{
-					if (datakyara.JYO[this.hakenn[3]] == 0)
+					if (datakyara.JYO[hakenn[3]] == 0)
 					{
-						this.hakenn[3] = 0;
+						hakenn[3] = 0;
 					}
 					else
 					{
@@ -155,60 +155,60 @@ public partial class menubutton : MonoBehaviour
 				}
 				else
 				{
-					this.hakenn[this.hakennNo] = kyaraitirann.sentakuID;
+					hakenn[hakennNo] = kyaraitirann.sentakuID;
 					this.buttonitirannModoru();
 				}
 			}
-			else if (kyaraitirann.yomiID == 2 && this.menuiti == 2 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
+			else if (kyaraitirann.yomiID == 2 && menuiti == 2 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
 			{
-				int num = (this.batotagu - 1) * 3;
+				int num = (batotagu - 1) * 3;
 				for (int i = 1 + num; i <= 3 + num; i++)
 				{
-					if (this.bato[i] == kyaraitirann.sentakuID)
+					if (bato[i] == kyaraitirann.sentakuID)
 					{
-						this.bato[i] = 0;
+						bato[i] = 0;
 					}
 				}
-				this.bato[this.batoNo + num] = kyaraitirann.sentakuID;
+				bato[batoNo + num] = kyaraitirann.sentakuID;
 				this.buttonitirannModoru();
 				kyaraitirann.yomiID = 0;
 			}
-			else if (kyaraitirann.yomiID == 2 && this.menuiti == 3 && this.kunnrennNo >= 1 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
+			else if (kyaraitirann.yomiID == 2 && menuiti == 3 && kunnrennNo >= 1 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
 			{
-				if (this.kunnrenn[1] == kyaraitirann.sentakuID)
+				if (kunnrenn[1] == kyaraitirann.sentakuID)
 				{
-					datakyara.JYO[this.kunnrenn[this.kunnrennNo]] = 0;
-					this.kunnrenn[1] = 0;
+					datakyara.JYO[kunnrenn[kunnrennNo]] = 0;
+					kunnrenn[1] = 0;
 				}
-				else if (this.kunnrenn[2] == kyaraitirann.sentakuID)
+				else if (kunnrenn[2] == kyaraitirann.sentakuID)
 				{
-					datakyara.JYO[this.kunnrenn[this.kunnrennNo]] = 0;
-					this.kunnrenn[2] = 0;
+					datakyara.JYO[kunnrenn[kunnrennNo]] = 0;
+					kunnrenn[2] = 0;
 				}
-				else if (this.kunnrenn[3] == kyaraitirann.sentakuID)
+				else if (kunnrenn[3] == kyaraitirann.sentakuID)
 				{
-					datakyara.JYO[this.kunnrenn[this.kunnrennNo]] = 0;
-					this.kunnrenn[3] = 0;
+					datakyara.JYO[kunnrenn[kunnrennNo]] = 0;
+					kunnrenn[3] = 0;
 				}
-				if (this.hakenn[1] == kyaraitirann.sentakuID && datakyara.JYO[this.hakenn[1]] == 1)
-				{
-					se.toto[2] = 1;
-					kyaraitirann.yomiID = 0;
-				}
-				else if (this.hakenn[2] == kyaraitirann.sentakuID && datakyara.JYO[this.hakenn[2]] == 1)
+				if (hakenn[1] == kyaraitirann.sentakuID && datakyara.JYO[hakenn[1]] == 1)
 				{
 					se.toto[2] = 1;
 					kyaraitirann.yomiID = 0;
 				}
-				else if (this.hakenn[3] == kyaraitirann.sentakuID && datakyara.JYO[this.hakenn[3]] == 1)
+				else if (hakenn[2] == kyaraitirann.sentakuID && datakyara.JYO[hakenn[2]] == 1)
+				{
+					se.toto[2] = 1;
+					kyaraitirann.yomiID = 0;
+				}
+				else if (hakenn[3] == kyaraitirann.sentakuID && datakyara.JYO[hakenn[3]] == 1)
 				{
 					se.toto[2] = 1;
 					kyaraitirann.yomiID = 0;
 				}
 				else
 				{
-					datakyara.JYO[this.kunnrenn[this.kunnrennNo]] = 0;
-					this.kunnrenn[this.kunnrennNo] = kyaraitirann.sentakuID;
+					datakyara.JYO[kunnrenn[kunnrennNo]] = 0;
+					kunnrenn[kunnrennNo] = kyaraitirann.sentakuID;
 					datakyara.JYO[kyaraitirann.sentakuID] = 2;
 					this.buttonitirannModoru();
 					kyaraitirann.yomiID = 0;
@@ -220,17 +220,17 @@ public partial class menubutton : MonoBehaviour
 				this.MenuObj[30].SetActive(false);
 				this.MenuObj[154].SetActive(false);
 				this.MenuObj[155].SetActive(false);
-				if (this.menuiti == 1 && this.nagaosi == 0)
+				if (menuiti == 1 && this.nagaosi == 0)
 				{
-					if (this.hakenn[1] == kyaraitirann.sentakuID)
+					if (hakenn[1] == kyaraitirann.sentakuID)
 					{
 						num2 = 0;
 					}
-					else if (this.hakenn[2] == kyaraitirann.sentakuID)
+					else if (hakenn[2] == kyaraitirann.sentakuID)
 					{
 						num2 = 0;
 					}
-					else if (this.hakenn[3] == kyaraitirann.sentakuID)
+					else if (hakenn[3] == kyaraitirann.sentakuID)
 					{
 						num2 = 0;
 					}
@@ -247,19 +247,19 @@ public partial class menubutton : MonoBehaviour
 				this.KouseiKS2.SetActive(true);
 				this.KouseiKS3.SetActive(true);
 				this.KouseiKS4.SetActive(true);
-				if (this.BatoHensei == 2)
+				if (BatoHensei == 2)
 				{
 					this.KouseiB1.SetActive(false);
 				}
 				batoitirann.idH = 999;
 				base.Invoke("nomabatokesi", 0f);
 			}
-			if (time.hakennkaisi == 2 && this.menuiti == 1)
+			if (time.hakennkaisi == 2 && menuiti == 1)
 			{
 				time.hakennkaisi = 0;
-				this.hakennumu[this.hakennNo * 2 - 2].SetActive(false);
-				this.hakennumu[this.hakennNo * 2 - 1].SetActive(true);
-				this.hakenntopjyouhou(this.hakennid[this.hakennNo], this.hakennNo, this.hakenn[this.hakennNo]);
+				this.hakennumu[hakennNo * 2 - 2].SetActive(false);
+				this.hakennumu[hakennNo * 2 - 1].SetActive(true);
+				this.hakenntopjyouhou(hakennid[hakennNo], hakennNo, hakenn[hakennNo]);
 				this.KouseiH[0].SetActive(true);
 				this.KouseiH[1].SetActive(false);
 			}
@@ -273,14 +273,14 @@ public partial class menubutton : MonoBehaviour
 			}
 			if (time.hakennkaisi == 3)
 			{
-				this.kikanntome = 0;
-				datakyara.JYO[this.hakenn[this.hakennNo2]] = 0;
-				datakyara.JSave(this.hakenn[this.hakennNo2]);
+				kikanntome = 0;
+				datakyara.JYO[hakenn[hakennNo2]] = 0;
+				datakyara.JSave(hakenn[hakennNo2]);
 				kyaraitirann.idm = 0;
 				kyaraitirann.KyaraItirannKousinn = 1;
 				time.hakennkaisi = 0;
-				this.hakennumu[this.hakennNo2 * 2 - 2].SetActive(true);
-				this.hakennumu[this.hakennNo2 * 2 - 1].SetActive(false);
+				this.hakennumu[hakennNo2 * 2 - 2].SetActive(true);
+				this.hakennumu[hakennNo2 * 2 - 1].SetActive(false);
 				this.hakenngamenn();
 				if (this.KouseiB1.gameObject.activeSelf)
 				{
@@ -289,10 +289,10 @@ public partial class menubutton : MonoBehaviour
 			}
 			if (time.hakennkaisi == 4)
 			{
-				SocialC.iinn = this.hakenn[this.hakennNo2];
-				SocialC.iinn2 = datakyara.HAKE[this.hakennNo2];
+				SocialC.iinn = hakenn[hakennNo2];
+				SocialC.iinn2 = datakyara.HAKE[hakennNo2];
 				Image component = this.hakennIcon[0].GetComponent<Image>();
-				keisann.reakeisann(this.hakenn[this.hakennNo2]);
+				keisann.reakeisann(hakenn[hakennNo2]);
 				component.sprite = Resources.Load<Sprite>("IconK/" + keisann.rea);
 				if (time.hakennkahi == 1)
 				{
@@ -304,40 +304,40 @@ public partial class menubutton : MonoBehaviour
 				}
 				if (time.hakennkahi == 1)
 				{
-					messe.seikoumesse(this.hakenn[this.hakennNo2]);
+					messe.seikoumesse(hakenn[hakennNo2]);
 				}
 				else if (time.hakennkahi == 0)
 				{
-					messe.sippaimesse(this.hakenn[this.hakennNo2]);
+					messe.sippaimesse(hakenn[hakennNo2]);
 				}
 				this.hakennmesse[0].text = kyarasyousai.me;
 				this.hakennmesse[1].text = kyarasyousai.me2;
-				this.hakennmesse[2].text = "名声：" + ((int)(datahakenn.Hsikinn[datakyara.HAKE[this.hakennNo2]] * 0.5f)).ToString("#") + "\n資金：" + datahakenn.Hsikinn[datakyara.HAKE[this.hakennNo2]] + "\nガチャチケ：" + datahakenn.Htike[datakyara.HAKE[this.hakennNo2]] + "\nエナジー：" + datahakenn.Hena[datakyara.HAKE[this.hakennNo2]] + "\nEXP：" + (datahakenn.Hsikinn[datakyara.HAKE[this.hakennNo2]] * 4).ToString("#");
-				this.hakennmesse[3].text = "■ " + datahakenn.Hname[datakyara.HAKE[this.hakennNo2]] + " ■";
+				this.hakennmesse[2].text = "名声：" + ((int)(datahakenn.Hsikinn[datakyara.HAKE[hakennNo2]] * 0.5f)).ToString("#") + "\n資金：" + datahakenn.Hsikinn[datakyara.HAKE[hakennNo2]] + "\nガチャチケ：" + datahakenn.Htike[datakyara.HAKE[hakennNo2]] + "\nエナジー：" + datahakenn.Hena[datakyara.HAKE[hakennNo2]] + "\nEXP：" + (datahakenn.Hsikinn[datakyara.HAKE[hakennNo2]] * 4).ToString("#");
+				this.hakennmesse[3].text = "■ " + datahakenn.Hname[datakyara.HAKE[hakennNo2]] + " ■";
 				int num = 0;
-				if (datakyara.LV[this.hakenn[this.hakennNo2]] == 99 || datakyara.LV[this.hakenn[this.hakennNo2]] == 999 || datakyara.LV[this.hakenn[this.hakennNo2]] == 1999 || datakyara.LV[this.hakenn[this.hakennNo2]] == 2999)
+				if (datakyara.LV[hakenn[hakennNo2]] == 99 || datakyara.LV[hakenn[hakennNo2]] == 999 || datakyara.LV[hakenn[hakennNo2]] == 1999 || datakyara.LV[hakenn[hakennNo2]] == 2999)
 				{
-					if (datakyara.HAKE[this.hakennNo2] != 39)
+					if (datakyara.HAKE[hakennNo2] != 39)
 					{
 						num = 1;
 					}
 				}
-				if (time.hakennkahi == 1 && datakyara.HAKE[this.hakennNo2] != 39 && num == 0)
+				if (time.hakennkahi == 1 && datakyara.HAKE[hakennNo2] != 39 && num == 0)
 				{
-					datakyara.Expkeisann(this.hakenn[this.hakennNo2], datahakenn.Hsikinn[datakyara.HAKE[this.hakennNo2]] * 4);
+					datakyara.Expkeisann(hakenn[hakennNo2], datahakenn.Hsikinn[datakyara.HAKE[hakennNo2]] * 4);
 				}
-				if (datakyara.HAKE[this.hakennNo2] == 39)
+				if (datakyara.HAKE[hakennNo2] == 39)
 				{
 					this.hakennmesse[3].text = "最大レべルの上限アップ！";
 					this.hakennmesse[5].text = string.Concat(new object[]
 					{
 						"ＬＶアップ！\n",
-						datakyara.LV[this.hakenn[this.hakennNo2]] - 1,
+						datakyara.LV[hakenn[hakennNo2]] - 1,
 						" → ",
-						datakyara.LV[this.hakenn[this.hakennNo2]]
+						datakyara.LV[hakenn[hakennNo2]]
 					});
 				}
-				datakyara.HituyouExp(this.hakenn[this.hakennNo2]);
+				datakyara.HituyouExp(hakenn[hakennNo2]);
 				if (num == 1)
 				{
 					this.hakennmesse[4].text = "レベル上限に\n到達しています";
@@ -354,17 +354,17 @@ public partial class menubutton : MonoBehaviour
 						"</i>"
 					});
 				}
-				else if (datakyara.LV[this.hakenn[this.hakennNo2]] >= 300)
+				else if (datakyara.LV[hakenn[hakennNo2]] >= 300)
 				{
-					this.hakennmesse[4].text = "<size=32><color=#ffffffff>Next\n" + datakyara.EXP[this.hakenn[this.hakennNo2]] + "\n / " + datakyara.hituExp + "</color></size>";
+					this.hakennmesse[4].text = "<size=32><color=#ffffffff>Next\n" + datakyara.EXP[hakenn[hakennNo2]] + "\n / " + datakyara.hituExp + "</color></size>";
 				}
-				else if (datakyara.LV[this.hakenn[this.hakennNo2]] >= 100)
+				else if (datakyara.LV[hakenn[hakennNo2]] >= 100)
 				{
-					this.hakennmesse[4].text = "<size=32><color=#ffffffff>Next\n" + datakyara.EXP[this.hakenn[this.hakennNo2]] + " / " + datakyara.hituExp + "</color></size>";
+					this.hakennmesse[4].text = "<size=32><color=#ffffffff>Next\n" + datakyara.EXP[hakenn[hakennNo2]] + " / " + datakyara.hituExp + "</color></size>";
 				}
 				else
 				{
-					this.hakennmesse[4].text = "<size=35><color=#ffffffff>Next\n" + datakyara.EXP[this.hakenn[this.hakennNo2]] + " / " + datakyara.hituExp + "</color></size>";
+					this.hakennmesse[4].text = "<size=35><color=#ffffffff>Next\n" + datakyara.EXP[hakenn[hakennNo2]] + " / " + datakyara.hituExp + "</color></size>";
 				}
 				jisseki component2 = base.GetComponent<jisseki>();
 				component2.jissekikakuninn();
@@ -405,28 +405,28 @@ public partial class menubutton : MonoBehaviour
 				battle.ena10 = 1f;
 				this.kaihoutugi = 0;
 				this.Exphyouji();
-				this.ZennMesseOpne = 0;
+				ZennMesseOpne = 0;
 				this.MenuObj[135].SetActive(true);
-				this.BatoHensei = 1;
+				BatoHensei = 1;
 				if (battle.Bsyouhai == 1)
 				{
 					if (battle.BatoId >= 100 && battle.BatoId < 200 && databatoru.Next[battle.BatoId] == 0)
 					{
 						this.kaihoutugi = 1;
-						this.BatoHensei = 1;
+						BatoHensei = 1;
 					}
 					else if (battle.BatoId >= 300 && databatoru.Next[battle.BatoId] == 0)
 					{
 						this.kaihoutugi = 1;
-						this.BatoHensei = 1;
+						BatoHensei = 1;
 					}
-					if (battle.BatoId % 10 == 0 && battle.BatoId / 10 > this.Guredo && battle.BatoId < 100)
+					if (battle.BatoId % 10 == 0 && battle.BatoId / 10 > Guredo && battle.BatoId < 100)
 					{
-						this.ZennMesseOpne = 50;
-						this.Guredo = battle.BatoId / 10;
+						ZennMesseOpne = 50;
+						Guredo = battle.BatoId / 10;
 						this.MaxLvSettei();
-						PlayerPrefs.SetInt("GuredoPP", this.Guredo);
-						this.MenuTxt[5].text = "★" + this.Guredo;
+						PlayerPrefs.SetInt("GuredoPP", Guredo);
+						this.MenuTxt[5].text = "★" + Guredo;
 						if (battle.BatoId == 70)
 						{
 							this.KyotennOkawari = 1;
@@ -436,12 +436,12 @@ public partial class menubutton : MonoBehaviour
 							this.KyotennOkawari = 2;
 						}
 					}
-					else if (battle.BatoId % 10 == 0 && (battle.BatoId - 120) / 10 > this.Guredo && battle.BatoId > 200 && battle.BatoId < 300)
+					else if (battle.BatoId % 10 == 0 && (battle.BatoId - 120) / 10 > Guredo && battle.BatoId > 200 && battle.BatoId < 300)
 					{
-						this.ZennMesseOpne = 50;
-						this.Guredo = (battle.BatoId - 120) / 10;
-						PlayerPrefs.SetInt("GuredoPP", this.Guredo);
-						this.MenuTxt[5].text = "★" + this.Guredo;
+						ZennMesseOpne = 50;
+						Guredo = (battle.BatoId - 120) / 10;
+						PlayerPrefs.SetInt("GuredoPP", Guredo);
+						this.MenuTxt[5].text = "★" + Guredo;
 						if (battle.BatoId == 210)
 						{
 							this.KyotennOkawari = 3;
@@ -457,69 +457,69 @@ public partial class menubutton : MonoBehaviour
 					}
 					else if (battle.BatoId % 5 == 0 && databatoru.Bkuria[battle.BatoId] == 1 && battle.BatoId < 60)
 					{
-						this.ZennMesseOpne = (battle.BatoId - 5) / 10 + 1;
+						ZennMesseOpne = (battle.BatoId - 5) / 10 + 1;
 					}
 					else if (battle.BatoId % 5 == 0 && databatoru.Bkuria[battle.BatoId] == 1 && battle.BatoId > 60 && battle.BatoId <= 80)
 					{
-						this.ZennMesseOpne = 2001;
+						ZennMesseOpne = 2001;
 					}
 					else if (battle.BatoId % 5 == 0 && databatoru.Bkuria[battle.BatoId] == 1 && battle.BatoId > 201 && battle.BatoId <= 299)
 					{
-						this.ZennMesseOpne = 2001;
+						ZennMesseOpne = 2001;
 					}
 					else if (battle.BatoId > 100 && battle.BatoId < 164)
 					{
 						if ((battle.BatoId - 100) % 3 == 0)
 						{
-							this.ZennMesseOpne = 1999;
+							ZennMesseOpne = 1999;
 						}
 						else
 						{
-							this.ZennMesseOpne = 2000;
+							ZennMesseOpne = 2000;
 						}
 						suuji component3 = this.MenuObj[131].GetComponent<suuji>();
 						component3.houtijyousyou();
 					}
 					else if (battle.BatoId > 300)
 					{
-						this.ZennMesseOpne = 1999;
+						ZennMesseOpne = 1999;
 						suuji component4 = this.MenuObj[131].GetComponent<suuji>();
 						component4.houtijyousyou();
 					}
 					else
 					{
-						this.kikanntome = 0;
+						kikanntome = 0;
 					}
 					for (int i = 141; i < 200; i++)
 					{
 						if (databatoru.Bkuria[i] == 1 && battle.BatoId == i)
 						{
-							this.ZennMesseOpne = i + 200;
-							this.kikanntome = 1;
+							ZennMesseOpne = i + 200;
+							kikanntome = 1;
 							if (datakyara.LV[50] >= 1)
 							{
-								this.SaidaiKyara = 60;
+								SaidaiKyara = 60;
 							}
 							else if (databatoru.Bkuria[188] >= 1)
 							{
-								this.SaidaiKyara = 60;
+								SaidaiKyara = 60;
 							}
 							else if (databatoru.Bkuria[186] >= 1)
 							{
-								this.SaidaiKyara = 48;
+								SaidaiKyara = 48;
 							}
 							else
 							{
-								this.SaidaiKyara = 36;
+								SaidaiKyara = 36;
 							}
-							if (this.SaidaiKyara >= 48)
+							if (SaidaiKyara >= 48)
 							{
 								for (int j = 0; j < 12; j++)
 								{
 									this.tuikakyara[j].SetActive(true);
 								}
 							}
-							if (this.SaidaiKyara >= 60)
+							if (SaidaiKyara >= 60)
 							{
 								for (int k = 12; k < 24; k++)
 								{
@@ -531,7 +531,7 @@ public partial class menubutton : MonoBehaviour
 				}
 				else
 				{
-					this.kikanntome = 0;
+					kikanntome = 0;
 				}
 				this.KouseiB1.SetActive(true);
 				if (databatoru.Next[battle.BatoId] == 1 && battle.Bsyouhai == 1)
@@ -547,38 +547,38 @@ public partial class menubutton : MonoBehaviour
 				jisseki component5 = base.GetComponent<jisseki>();
 				component5.jissekikakuninn();
 			}
-			if (this.BatoHensei == 1)
+			if (BatoHensei == 1)
 			{
 				this.batotop();
 			}
-			this.timeleft2 -= (double)Time.deltaTime;
+			this.timeleft2 -= Time.deltaTime;
 			if (this.timeleft2 <= 0.0)
 			{
 				this.timeleft2 = 0.5f;
 				this.riarukakuninn();
 				this.homuupgure();
 				this.kunnrennupgure();
-				if (this.KouseiBato[8].gameObject.activeSelf && this.BatoEnaMati == 1)
+				if (this.KouseiBato[8].gameObject.activeSelf && BatoEnaMati == 1)
 				{
 					this.batoenahanntei();
 				}
 			}
-			if (this.menuiti == 3)
+			if (menuiti == 3)
 			{
 				this.kunnrenngamenn();
 			}
-			if (Input.GetMouseButton(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && this.gatyaD == 0)
+			if (Input.GetMouseButton(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && gatyaD == 0)
 			{
 				base.CancelInvoke("gatyakekka");
 				this.gatyakekka();
 			}
-			else if (Input.GetMouseButtonDown(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && this.gatyaD == 1)
+			else if (Input.GetMouseButtonDown(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && gatyaD == 1)
 			{
 				Dest.efedesu = 1;
 				base.CancelInvoke("gatyakekka2");
 				this.gatyakekka2();
 			}
-			else if (Input.GetMouseButtonDown(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && this.gatyaD == 2)
+			else if (Input.GetMouseButtonDown(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && gatyaD == 2)
 			{
 				Dest.efedesu = 1;
 				base.CancelInvoke("gatyakekka2");
@@ -594,90 +594,90 @@ public partial class menubutton : MonoBehaviour
 			{
 				this.MenuObj[34].SetActive(false);
 			}
-			if (this.ZennMesseOpne >= 1 && logowait.AllWait == 0)
+			if (ZennMesseOpne >= 1 && logowait.AllWait == 0)
 			{
-				this.kikanntome = 1;
+				kikanntome = 1;
 				logowait.AllWait = 1;
 				this.MenuObj[1].SetActive(false);
 				this.MenuObj[17].SetActive(false);
 				this.MenuObj[153].SetActive(false);
 				this.MenuObj[134].SetActive(false);
-				if (this.ZennMesseOpne == 1)
+				if (ZennMesseOpne == 1)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『ノンビリ街』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 2)
+				else if (ZennMesseOpne == 2)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『サムイ村』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 3)
+				else if (ZennMesseOpne == 3)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『忘却の森』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 4)
+				else if (ZennMesseOpne == 4)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『ホットシティ』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 5)
+				else if (ZennMesseOpne == 5)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『アイスフィールド』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 6)
+				else if (ZennMesseOpne == 6)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『果ての村』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 7)
+				else if (ZennMesseOpne == 7)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『消滅都市』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 8)
+				else if (ZennMesseOpne == 8)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『暗黒大陸』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 9)
+				else if (ZennMesseOpne == 9)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『生命製造閉鎖域』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 10)
+				else if (ZennMesseOpne == 10)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『ロストワールド』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 11)
+				else if (ZennMesseOpne == 11)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『夢の終わり』と\nバトル出来るようになりました！";
 				}
-				else if (this.ZennMesseOpne == 50)
+				else if (ZennMesseOpne == 50)
 				{
 					this.MenuObj[1].SetActive(true);
 					if (this.KyotennOkawari == 0)
 					{
 						this.MenuObj[153].SetActive(true);
 					}
-					this.MenuTxt[3].text = "会社のグレードが" + this.Guredo + "にアップ！\n(派遣で得られる報酬が上昇しました)";
+					this.MenuTxt[3].text = "会社のグレードが" + Guredo + "にアップ！\n(派遣で得られる報酬が上昇しました)";
 					datahakenn.HakennData();
 				}
-				else if (this.ZennMesseOpne >= 101 && this.ZennMesseOpne <= 199)
+				else if (ZennMesseOpne >= 101 && ZennMesseOpne <= 199)
 				{
 					this.MenuObj[1].SetActive(true);
 					if (datakyara.kyarakei / 6 - 1 == 9)
@@ -693,236 +693,236 @@ public partial class menubutton : MonoBehaviour
 						this.MenuTxt[3].text = "ストーリー第" + (datakyara.kyarakei / 6 - 1).ToString().ToUpper() + "話が追加されました！\n(その他の項目から見られます)";
 					}
 				}
-				else if (this.ZennMesseOpne == 201)
+				else if (ZennMesseOpne == 201)
 				{
 					this.MenuObj[17].SetActive(true);
 					this.MenuTxt[10].text = "バトルマップに『解放試験』が追加！\n(高難易度のバトルに勝利することで、\n新しいガチャが追加されたりなどの特典が\nもらえるモードです)";
 				}
-				else if (this.ZennMesseOpne == 202)
+				else if (ZennMesseOpne == 202)
 				{
 					this.MenuObj[17].SetActive(true);
 					this.MenuTxt[10].text = "派遣に『長期派遣』が追加されました！\n(長時間放置可能な派遣なので、\nアプリ終了前の実行がオススメです)";
 				}
-				else if (this.ZennMesseOpne == 203)
+				else if (ZennMesseOpne == 203)
 				{
 					this.MenuObj[17].SetActive(true);
 					this.MenuTxt[10].text = "ホームで『看板社員』の設定を追加！\n(看板社員から自動収入が得られます)\n(タップすると派遣時間１秒短縮)";
 				}
-				else if (this.ZennMesseOpne == 204)
+				else if (ZennMesseOpne == 204)
 				{
 					this.MenuObj[17].SetActive(true);
 					this.MenuTxt[10].text = "社員内に『訓練所』が追加されました！\n(訓練所に社員を登録すると、自動的に\n経験値が獲得できます)";
 				}
-				else if (this.ZennMesseOpne == 205)
+				else if (ZennMesseOpne == 205)
 				{
 					this.MenuObj[17].SetActive(true);
 					this.MenuTxt[10].text = "派遣に『曜日派遣』が追加されました！\n(曜日限定の特色のある派遣が選べます)";
 				}
-				else if (this.ZennMesseOpne == 206)
+				else if (ZennMesseOpne == 206)
 				{
 					this.MenuObj[17].SetActive(true);
 					this.MenuTxt[10].text = "バトルに『経験値３０倍モード』が追加！\n(１日１回、勝利経験値を３０倍にします)";
 				}
-				else if (this.ZennMesseOpne >= 341 && this.ZennMesseOpne < 360)
+				else if (ZennMesseOpne >= 341 && ZennMesseOpne < 360)
 				{
 					this.MenuObj[1].SetActive(true);
-					this.MenuTxt[3].text = "ログインボーナスの報酬が\nLV" + (this.ZennMesseOpne - 339) + "にアップしました！";
+					this.MenuTxt[3].text = "ログインボーナスの報酬が\nLV" + (ZennMesseOpne - 339) + "にアップしました！";
 				}
-				else if (this.ZennMesseOpne == 361)
+				else if (ZennMesseOpne == 361)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "バトルマップに『レア限定』が追加！\n(特定レア限定参加のバトルです)\n(クリアでアプリ終了後の上昇率アップ)";
 				}
-				else if (this.ZennMesseOpne == 362)
+				else if (ZennMesseOpne == 362)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＮ+が追加！";
 				}
-				else if (this.ZennMesseOpne == 363)
+				else if (ZennMesseOpne == 363)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＲが追加！";
 				}
-				else if (this.ZennMesseOpne == 364)
+				else if (ZennMesseOpne == 364)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＲ+が追加！";
 				}
-				else if (this.ZennMesseOpne == 365)
+				else if (ZennMesseOpne == 365)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＳＲが追加！";
 				}
-				else if (this.ZennMesseOpne == 366)
+				else if (ZennMesseOpne == 366)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＳＲ+が追加！";
 				}
-				else if (this.ZennMesseOpne == 367)
+				else if (ZennMesseOpne == 367)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＳＳＲが追加！";
 				}
-				else if (this.ZennMesseOpne == 368)
+				else if (ZennMesseOpne == 368)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＳＳＲ+が追加！";
 				}
-				else if (this.ZennMesseOpne == 369)
+				else if (ZennMesseOpne == 369)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＵＲが追加！";
 				}
-				else if (this.ZennMesseOpne == 370)
+				else if (ZennMesseOpne == 370)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "『レア限定』バトルにＵＲ+が追加！";
 				}
-				else if (this.ZennMesseOpne == 382)
+				else if (ZennMesseOpne == 382)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『レアガチャ』が追加されました！";
 				}
-				else if (this.ZennMesseOpne == 381)
+				else if (ZennMesseOpne == 381)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "ノーマルガチャに『連投』ボタンが\n追加されました！\n(※ボタンは結果画面にあります)";
 				}
-				else if (this.ZennMesseOpne == 384)
+				else if (ZennMesseOpne == 384)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『Ｓレアガチャ』が追加されました！";
 				}
-				else if (this.ZennMesseOpne == 383)
+				else if (ZennMesseOpne == 383)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "レアガチャに『連投』ボタンが\n追加されました！\n(※ボタンは結果画面にあります)";
 				}
-				else if (this.ZennMesseOpne == 386)
+				else if (ZennMesseOpne == 386)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『ＳＳレアガチャ』が追加されました！";
 				}
-				else if (this.ZennMesseOpne == 385)
+				else if (ZennMesseOpne == 385)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "Ｓレアガチャに『連投』ボタンが\n追加されました！\n(※ボタンは結果画面にあります)";
 				}
-				else if (this.ZennMesseOpne == 387)
+				else if (ZennMesseOpne == 387)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "ＳＳレアガチャに『連投』ボタンが\n追加されました！\n(※ボタンは結果画面にあります)";
 				}
-				else if (this.ZennMesseOpne == 388)
+				else if (ZennMesseOpne == 388)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "『Ｕレアガチャ』が追加されました！";
 				}
-				else if (this.ZennMesseOpne == 389)
+				else if (ZennMesseOpne == 389)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "Ｕレアガチャに『連投』ボタンが\n追加されました！";
 				}
-				else if (this.ZennMesseOpne == 1001)
+				else if (ZennMesseOpne == 1001)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[68].SetActive(true);
 					this.MenuTxt[3].text = "『派遣』で３つ目の派遣枠が\n使えるようになりました！";
 				}
-				else if (this.ZennMesseOpne == 1002)
+				else if (ZennMesseOpne == 1002)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[68].SetActive(true);
 					this.MenuTxt[3].text = "『社員』で３つ目の訓練所枠が\n使えるようになりました！";
 				}
-				else if (this.ZennMesseOpne == 1003)
+				else if (ZennMesseOpne == 1003)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[68].SetActive(true);
 					this.MenuTxt[3].text = "画面下のバナー広告が\n削除されました！\n(※タイトルへ戻ると消えます)";
 				}
-				else if (this.ZennMesseOpne == 1004)
+				else if (ZennMesseOpne == 1004)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[68].SetActive(true);
 					this.MenuTxt[3].text = "購入状態が復元されました！\n(※バナー削除は要タイトルへ戻る)";
 				}
-				else if (this.ZennMesseOpne == 1100)
+				else if (ZennMesseOpne == 1100)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[125].SetActive(true);
 					this.MenuTxt[3].text = "予約トップ10様にて沢山の予約\nありがとうございました！\n資金1000を贈呈いたします！";
 				}
-				else if (this.ZennMesseOpne == 1101)
+				else if (ZennMesseOpne == 1101)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[125].SetActive(true);
 					this.MenuTxt[3].text = "予約トップ10様にて予約いただき\nありがとうございました！\nガチャチケ20枚贈呈いたします！";
 				}
-				else if (this.ZennMesseOpne == 1102)
+				else if (ZennMesseOpne == 1102)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[125].SetActive(true);
 					this.MenuTxt[3].text = "※予約特典のガチャチケは\nすでに受け取り済みです";
 				}
-				else if (this.ZennMesseOpne == 1103)
+				else if (ZennMesseOpne == 1103)
 				{
 					this.MenuObj[115].SetActive(false);
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[130].SetActive(true);
 					this.MenuTxt[3].text = "配信初日のサーバーエラーのお詫び\nランク×ランクの分、ガチャチケ\n" + suuji.rannku * suuji.rannku + "枚を配布いたします。";
 				}
-				else if (this.ZennMesseOpne == 1104)
+				else if (ZennMesseOpne == 1104)
 				{
 					this.MenuObj[115].SetActive(false);
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[134].SetActive(true);
 					this.MenuTxt[3].text = "図鑑コンプおめでとうございます！\nこれ以降は無理せずプレイで、\nアップデートをお楽しみに！";
 				}
-				else if (this.ZennMesseOpne == 1105)
+				else if (ZennMesseOpne == 1105)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[125].SetActive(true);
 					this.MenuTxt[3].text = "予約トップ10様にて予約いただき\nありがとうございました！\nスキップチケットを350枚\n贈呈いたします！";
 				}
-				else if (this.ZennMesseOpne == 1106)
+				else if (ZennMesseOpne == 1106)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[125].SetActive(true);
 					this.MenuTxt[3].text = "※予約特典のスキップチケットは\nすでに受け取り済みです";
 				}
-				else if (this.ZennMesseOpne == 1999)
+				else if (ZennMesseOpne == 1999)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "アプリ終了後の自動上昇率が\n１％アップしました！\n限度時間１時間延長しました！";
 				}
-				else if (this.ZennMesseOpne == 2000)
+				else if (ZennMesseOpne == 2000)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuTxt[3].text = "アプリ終了後の自動上昇率が\n１％アップしました！\n限度時間１時間延長しました！";
 				}
-				else if (this.ZennMesseOpne == 2001)
+				else if (ZennMesseOpne == 2001)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "中ボス撃破でスキップチケット入手！\n(バトルマップの追加はありません)";
 				}
-				else if (this.ZennMesseOpne == 2002)
+				else if (ZennMesseOpne == 2002)
 				{
 					this.MenuObj[1].SetActive(true);
 					this.MenuObj[153].SetActive(true);
 					this.MenuTxt[3].text = "特別ボーナス！\n派遣先でスキップチケット入手！";
 				}
-				else if (this.ZennMesseOpne == 114514)
+				else if (ZennMesseOpne == 114514)
 				{
 					this.MenuObj[1].SetActive(true);
 					decimal d = (decimal)(suuji.rannku / 10);
@@ -946,22 +946,22 @@ public partial class menubutton : MonoBehaviour
 				}
 				suuji.RunkBato = 0;
 			}
-			if (this.push)
+			if (push)
 			{
 				this.presskeyFrames++;
 				if (this.thresholdLong <= this.presskeyFrames)
 				{
 					this.nagaosi = 1;
 					this.akahazusi();
-					this.push = false;
+					push = false;
 					this.presskeyFrames = 0;
-					if (this.menuiti == 0)
+					if (menuiti == 0)
 					{
-						kyaraitirann.sentakuID = this.kannbann;
+						kyaraitirann.sentakuID = kannbann;
 					}
-					else if (this.menuiti == 1)
+					else if (menuiti == 1)
 					{
-						kyaraitirann.sentakuID = this.hakenn[this.hakennNo];
+						kyaraitirann.sentakuID = hakenn[hakennNo];
 					}
 					kyaraitirann.yomiID = 2;
 				}

@@ -16,7 +16,7 @@ public partial class menubutton : MonoBehaviour
 					shop shopscript = GetComponent<shop>();
 					if (shop.KAKINN[i] == 0)
 					{
-						shopscript.open(i);
+						shopscript.MarkUnlocked(i);
 						ZennMesseOpne = 1000 + i;
 						shopscript.shopgamenn();
 						break;
@@ -757,7 +757,7 @@ public partial class menubutton : MonoBehaviour
 		jissekiscript.end();
 
 		shop shopscript = GetComponent<shop>();
-		shopscript.end();
+		shopscript.HideShop();
 		MenuObj[3].SetActive(false);
 		MenuObj[4].SetActive(false);
 		MenuObj[14].SetActive(false);

@@ -779,7 +779,7 @@ public partial class menubutton : MonoBehaviour
 	public void hakenntopjyouhou(int j, int k, int i)
 	{
 		double num = 0.0;
-		num = hakennitirann.seikouk(i, j, num);
+		num = hakennitirann.ComputeSuccessRate(i, j, num);
 		string text = string.Empty;
 		if (j == 39)
 		{
@@ -1070,7 +1070,7 @@ public partial class menubutton : MonoBehaviour
 		}
 		for (int j = 0; j < num; j++)
 		{
-			hakennitirann.idH = j + SentakuKaisya * 10;
+			hakennitirann.BaseIndexOffset = j + SentakuKaisya * 10;
 			bobj[j] = (GameObject)Resources.Load("Prefabs/ButtonHakennAss");
 			GameObject gameObject = UnityEngine.Object.Instantiate(bobj[j]);
 			gameObject.transform.SetParent(fuuiti3.transform, false);

@@ -221,7 +221,7 @@ public partial class menubutton : MonoBehaviour
         se.toto[1] = 1;
         KeyNew[Fileitirann.id] = 1; PlayerPrefs.SetInt("KeyNewPP" + Fileitirann.id, 1);
         MenuTxt[27].text = datatext.key[Fileitirann.id];
-        keytxt.text = datatext.keyb[Fileitirann.id];
+        keytxt.text = datatext.Bodies[Fileitirann.id];
 
             Image keygazou = MenuObj[90].GetComponent<Image>();
             keygazou.sprite = Resources.Load<Sprite>(datatext.keyg[Fileitirann.id]) as Sprite;
@@ -345,7 +345,7 @@ public partial class menubutton : MonoBehaviour
         se.toto[1] = 1;
         HeruNew[Fileitirann.id] = 1; PlayerPrefs.SetInt("HeruNewPP" + Fileitirann.id, 1);
         MenuTxt[29].text = datatext.help[Fileitirann.id];
-        heruputxt.text = datatext.helpb[Fileitirann.id];
+        heruputxt.text = datatext.HelpBodies[Fileitirann.id];
         MenuObj[55].SetActive(true);
     }
 

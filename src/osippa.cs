@@ -48,26 +48,26 @@ public class osippa : MonoBehaviour
         {
             incomePanel.SetActive(true);
 
-            byousokuText[0].text = "毎秒 +" + EnergyManager.meiseia;
-            byousokuText[1].text = "毎秒 +" + EnergyManager.sikinna;
-            byousokuText[2].text = "毎秒 +" + EnergyManager.tikea;
-            byousokuText[3].text = "毎秒 +" + EnergyManager.enajia;
+            byousokuText[0].text = "毎秒 +" + suuji.meiseia;
+            byousokuText[1].text = "毎秒 +" + suuji.sikinna;
+            byousokuText[2].text = "毎秒 +" + suuji.tikea;
+            byousokuText[3].text = "毎秒 +" + suuji.enajia;
 
 
-            EnergyManager.NextRannku();
-            int keta = EnergyManager.Rnext2.ToString().Length;
+            suuji.NextRannku();
+            int keta = suuji.Rnext2.ToString().Length;
 
-            if (EnergyManager.Rnext2 >= 10)
+            if (suuji.Rnext2 >= 10)
             {
-                byousokuText[4].text = "Next:" + EnergyManager.Rnext2.ToString().Substring(0, keta - 1) + "," + EnergyManager.Rnext2.ToString().Substring(keta - 1, 1) + EnergyManager.Rnext.ToString("00,000,000");
+                byousokuText[4].text = "Next:" + suuji.Rnext2.ToString().Substring(0, keta - 1) + "," + suuji.Rnext2.ToString().Substring(keta - 1, 1) + suuji.Rnext.ToString("00,000,000");
             }
-            else if (EnergyManager.Rnext2 >= 1)
+            else if (suuji.Rnext2 >= 1)
             {
-                byousokuText[4].text = "Next:" + EnergyManager.Rnext2.ToString() + EnergyManager.Rnext.ToString("00,000,000");
+                byousokuText[4].text = "Next:" + suuji.Rnext2.ToString() + suuji.Rnext.ToString("00,000,000");
             }
             else
             {
-                byousokuText[4].text = "Next:" + EnergyManager.Rnext.ToString("N0");
+                byousokuText[4].text = "Next:" + suuji.Rnext.ToString("N0");
             }
         }
 

@@ -62,7 +62,7 @@ public class shop : MonoBehaviour
         {
             return;
         }
-        SoundEffects.toto[1] = 1;
+        se.toto[1] = 1;
 
         shopgamenn();
 
@@ -164,7 +164,7 @@ public class shop : MonoBehaviour
     public void endbutton()
     {
 
-        SoundEffects.toto[2] = 1;
+        se.toto[2] = 1;
 
         if (menubutton.menuiti == 1)
         {
@@ -184,7 +184,7 @@ public class shop : MonoBehaviour
     public void misskuri()
     {
 
-        SoundEffects.toto[1] = 1;
+        se.toto[1] = 1;
         logowait.AllWait = 0;
         Obj[11].SetActive(false);
         Obj[12].SetActive(false);
@@ -195,7 +195,7 @@ public class shop : MonoBehaviour
     public void ShowMissPanels()
     {
 
-        SoundEffects.toto[1] = 1;
+        se.toto[1] = 1;
         logowait.AllWait = 1;
         Obj[11].SetActive(true);
         Obj[12].SetActive(true);
@@ -320,16 +320,16 @@ public class shop : MonoBehaviour
 
     public void shop6()
     {
-        SoundEffects.toto[13] = 1;
-        EnergyManager.HenndouSukiti(200);
+        se.toto[13] = 1;
+        suuji.HenndouSukiti(200);
 
     }
 
 
     public void shop7()
     {
-        SoundEffects.toto[13] = 1;
-        EnergyManager.HenndouSukiti(500);
+        se.toto[13] = 1;
+        suuji.HenndouSukiti(500);
 
     }
 

@@ -369,7 +369,7 @@ public class time : MonoBehaviour
 		this.kikannhyouji4.SetActive(false);
 		this.Obj[5].SetActive(false);
 		double hrt = 0.0;
-		hrt = hakennitirann.seikouk(menubutton.hakenn[i], datakyara.HAKE[i], hrt);
+		hrt = hakennitirann.ComputeSuccessRate(menubutton.hakenn[i], datakyara.HAKE[i], hrt);
 		menubutton.hakennNo2 = i;
 		this.kikannhyouji.SetActive(true);
 		this.kikannhyouji2.SetActive(false);

@@ -16,6 +16,6 @@ public class zukann : MonoBehaviour
 			return;
 		}
 		se.toto[1] = 1;
-		zukannsyousai.zukasyousai = this.id;
+		MonsterDetailView.PendingDetailId = this.id;
 	}
 }
