@@ -1,0 +1,83 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Story : MonoBehaviour
+{
+	public static int Sstart;	//2:開始の依頼 1:再生中 0:なし;
+	public static int no;		//900+:チュートリアル 101:回想;
+	public Text serifuText;
+	GameObject refObj;
+	int namaemati;
+
+	void Start()
+	{
+		refObj = GameObject.Find("ButtonController");
+	}
+
+	void Update()
+	{
+		menubutton menu = refObj.GetComponent<menubutton>();
+		if (Sstart == 2)
+		{
+			Sstart = 1;
+			menubutton.kikanntome = 1;
+			StorySinario.me = 0;
+			StorySinario.tikuA = 0;
+			namaemati = 0;
+			menu.MenuObj[15].SetActive(true);
+			hyouji(menu);
+			return;
+		}
+		if (Sstart != 1)
+		{
+			return;
+		}
+		if (namaemati == 1)
+		{
+			if (!StorySinario.namae(no, StorySinario.me))
+			{
+				namaemati = 0;
+				hyouji(menu);
+			}
+			return;
+		}
+		if (Input.GetMouseButtonDown(0) && logowait.AllWait == 0)
+		{
+			StorySinario.me++;
+			StorySinario.tikuA++;
+			hyouji(menu);
+		}
+	}
+
+	void hyouji(menubutton menu)
+	{
+		if (StorySinario.me >= StorySinario.gyousuu(no))
+		{
+			owari(menu);
+			return;
+		}
+		serifuText.text = StorySinario.serifu(no, StorySinario.me);
+		if (StorySinario.namae(no, StorySinario.me))
+		{
+			namaemati = 1;
+			menu.syanameB(1);
+		}
+	}
+
+	void owari(menubutton menu)
+	{
+		if (no >= 900)
+		{
+			Sstart = 0;
+			menubutton.kikanntome = 0;
+			FadeScript.rise = 1;
+			menu.MenuObj[15].SetActive(false);
+			menubutton.TyuutoNow++;
+			PlayerPrefs.SetInt("TyuutoNowPP", menubutton.TyuutoNow);
+		}
+		else
+		{
+			menu.sutoEnd();
+		}
+	}
+}
