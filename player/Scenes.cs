@@ -72,7 +72,10 @@ public static class Scenes
         Put<souto>("souto");
         Put<kyarasyousai>("kyarasyousai");
         Put<MonsterDetailView>("MonsterDetailView");
-        Put<TextSaveScript>("TextSaveScript");
+        // The naming panel that menubutton opens is the one TextSaveScript closes.
+        var naming = Put<TextSaveScript>("TextSaveScript");
+        naming.Obj = new GameObject[Engine.PlaceholderArrayLength];
+        naming.Obj[0] = menu.MenuObj[16];
 
         var volume = Put<Volume>("Volume");
         var slider = Put<Slider>("Slider");
