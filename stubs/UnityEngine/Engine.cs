@@ -101,7 +101,7 @@ namespace UnityEngine
                 {
                     var arr = (Array)f.GetValue(mb) ?? Array.CreateInstance(t.GetElementType(), PlaceholderArrayLength);
                     for (int i = 0; i < arr.Length; i++)
-                        if (arr.GetValue(i) == null) arr.SetValue(Placeholder(t.GetElementType(), label + "[" + i + "]"), i);
+                        if (arr.GetValue(i) == null) arr.SetValue(Placeholder(t.GetElementType(), label + "[" + i + "]", mb), i);
                     f.SetValue(mb, arr);
                 }
                 else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && Blank(t.GetGenericArguments()[0]))
@@ -109,18 +109,20 @@ namespace UnityEngine
                     if (f.GetValue(mb) == null) f.SetValue(mb, Activator.CreateInstance(t));
                 }
                 else if (Blank(t) && (f.GetValue(mb) as Object) == null)
-                    f.SetValue(mb, Placeholder(t, label));
+                    f.SetValue(mb, Placeholder(t, label, mb));
             }
         }
 
         static bool Blank(Type t) { return typeof(Object).IsAssignableFrom(t) && IsEngineType(t) && !t.IsAbstract; }
 
-        static Object Placeholder(Type t, string label)
+        // A placeholder object sits under its script's object, as the parts of a prefab or panel do.
+        static Object Placeholder(Type t, string label, MonoBehaviour owner)
         {
-            if (t == typeof(GameObject)) return new GameObject(label);
-            if (typeof(Component).IsAssignableFrom(t))
+            if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
                 var go = new GameObject(label);
+                go.transform.SetParent(owner.transform, false);
+                if (t == typeof(GameObject)) return go;
                 return t == typeof(Transform) || t == typeof(RectTransform) ? go.transform : go.AddComponent(t);
             }
             var o = (Object)Activator.CreateInstance(t, true);
