@@ -41,6 +41,19 @@ public sealed class Game : IDisposable
         return g;
     }
 
+    /// <summary>A game in "main" with today's login bonus and the first-start gift already taken.</summary>
+    public static Game Ready(Action before = null)
+    {
+        return Main(before: _ =>
+        {
+            PlayerPrefs.SetInt("year", DateTime.Now.Year);
+            PlayerPrefs.SetInt("month", DateTime.Now.Month);
+            PlayerPrefs.SetInt("day", DateTime.Now.Day);
+            PlayerPrefs.SetInt("yoyakuPP0", 1);
+            before?.Invoke();
+        });
+    }
+
     public string Do(params string[] commands)
     {
         var output = new StringWriter();
