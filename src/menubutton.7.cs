@@ -526,7 +526,7 @@ public partial class menubutton : MonoBehaviour
 
         for (int i = 1; i < 50; i++)
         {
-            HeruNew[i] = 0; PlayerPrefs.SetInt("HeruPP" + i, 0);
+            HeruNew[i] = 0; PlayerPrefs.SetInt("HeruNewPP" + i, 0);
         }
 
         SceneManager.LoadScene("op");
