@@ -6,7 +6,7 @@ public class BattleTests
 {
     static Game Team(int level, int battleId = 1)
     {
-        var g = Game.Main(before: _ =>
+        var g = Game.InMain(before: _ =>
         {
             PlayerPrefs.SetInt("kyaraLv1", level);
             PlayerPrefs.SetInt("enaji", 200);

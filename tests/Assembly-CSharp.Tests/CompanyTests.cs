@@ -45,7 +45,7 @@ public class CompanyTests
     [Fact]
     public void RenamingSavesTheNameAndCodesGiveTheirGiftOnce()
     {
-        using var g = Game.Main();
+        using var g = Game.InMain();
         g.Do("tap", "wait 1", "press menubutton.syanameB 0");
         Assert.True(g.Menu.MenuObj[16].activeSelf);
         g.Do("type TextSaveScript.inputField 新会社", "press TextSaveScript.SaveText");
@@ -68,7 +68,7 @@ public class CompanyTests
     [Fact]
     public void ResetCodeEmptiesEverySlot()
     {
-        using var g = Game.Main(before: _ => { PlayerPrefs.SetInt("hakenn1", 3); PlayerPrefs.SetInt("bato2", 4); PlayerPrefs.SetInt("kannbannPP", 5); });
+        using var g = Game.InMain(before: _ => { PlayerPrefs.SetInt("hakenn1", 3); PlayerPrefs.SetInt("bato2", 4); PlayerPrefs.SetInt("kannbannPP", 5); });
         Assert.Equal(3, menubutton.hakenn[1]);
         g.Do("tap", "wait 1", "press menubutton.syanameB 0", "type TextSaveScript.inputField わくりせっと", "press TextSaveScript.SaveText");
         Assert.Equal((0, 0, 0), (menubutton.hakenn[1], menubutton.bato[2], menubutton.kannbann));
@@ -78,7 +78,7 @@ public class CompanyTests
     [Fact]
     public void SignboardStaffTalksBouncesAndOfficeUpgrades()
     {
-        using var g = Game.Main(before: _ => { PlayerPrefs.SetInt("kyaraLv2", 5); PlayerPrefs.SetInt("sikinn", 100); });
+        using var g = Game.InMain(before: _ => { PlayerPrefs.SetInt("kyaraLv2", 5); PlayerPrefs.SetInt("sikinn", 100); });
         g.Do("tap", "wait 1", "press menubutton.buttonkannbann", "press kyaraitirann#2.buttonkyara", "wait 0.2");
         Assert.Equal(2, menubutton.kannbann);
         Assert.Equal(2, PlayerPrefs.GetInt("kannbannPP"));

@@ -6,7 +6,7 @@ public class DispatchTests
 {
     static Game Sent(int level, int job = 1)
     {
-        var g = Game.Main(before: _ => PlayerPrefs.SetInt("kyaraLv1", level));
+        var g = Game.InMain(before: _ => PlayerPrefs.SetInt("kyaraLv1", level));
         g.Do("tap", "wait 1", "press menubutton.buttonMain2", "press menubutton.hakennbutton1", "press kyaraitirann#1.buttonkyara", "wait 0.2",
             "press menubutton.hakenntannki1", "press hakennitirann#" + job + ".hakennerabu", "wait 0.5");
         return g;
@@ -89,7 +89,7 @@ public class DispatchTests
     [Fact]
     public void LimitBreakJobRaisesTheLevelCap()
     {
-        using var g = Game.Main(before: _ => PlayerPrefs.SetInt("kyaraLv2", 99));
+        using var g = Game.InMain(before: _ => PlayerPrefs.SetInt("kyaraLv2", 99));
         g.Do("tap", "wait 1", "press menubutton.buttonMain2", "press menubutton.hakennbutton1", "press kyaraitirann#2.buttonkyara", "wait 0.2");
         Assert.True(g.Menu.MenuObj[11].activeSelf);
         g.Do("press menubutton.syugyou1", "wait 0.5");
@@ -103,7 +103,7 @@ public class DispatchTests
     [Fact]
     public void WrongElementOrEmptySlotIsRefused()
     {
-        using var g = Game.Main(before: _ => PlayerPrefs.SetInt("kyaraLv1", 30));
+        using var g = Game.InMain(before: _ => PlayerPrefs.SetInt("kyaraLv1", 30));
         g.Do("tap", "wait 1", "press menubutton.buttonMain2", "press menubutton.hakenntannki1", "press hakennitirann.hakennerabu", "wait 0.2");
         Assert.Equal(0, time.hakennkaisi);
         Assert.Equal(0, datakyara.HAKE[1]);

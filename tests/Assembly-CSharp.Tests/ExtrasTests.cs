@@ -8,7 +8,7 @@ public class ExtrasTests
     [Fact]
     public void QueuedNoticeShowsAndClosesAndLettersPay()
     {
-        using var g = Game.Main();
+        using var g = Game.InMain();
         g.Do("tap", "wait 1", "tap", "wait 1");
         Assert.True(g.Menu.MenuObj[1].activeSelf);
         Assert.Contains("資金1000を贈呈", g.Text("menubutton.MenuTxt[3]"));
@@ -44,7 +44,7 @@ public class ExtrasTests
     [Fact]
     public void CatGiftCountsLoginDays()
     {
-        using var g = Game.Main(before: _ => PlayerPrefs.SetInt("nnojyaPP", 1));
+        using var g = Game.InMain(before: _ => PlayerPrefs.SetInt("nnojyaPP", 1));
         g.Do("tap", "wait 1");
         Assert.Equal(2, menubutton.nnojya);
         Assert.Equal(2, PlayerPrefs.GetInt("nnojyaPP"));
@@ -116,21 +116,13 @@ public class ExtrasTests
     [Fact]
     public void RestoreAsksTheStoreOnlyOnApplePlatforms()
     {
-        using var g = Game.Main(RuntimePlatform.IPhonePlayer);
-        var output = new System.IO.StringWriter();
-        var console = Console.Out;
-        Console.SetOut(output);
-        try { g.Do("press RestoreButton.RestoreButtonClicked"); }
-        finally { Console.SetOut(console); }
-        Assert.Contains("リストアきてる", output.ToString());
-        Assert.Contains("nothing to restore: item3", output.ToString());
+        using var g = Game.InMain(RuntimePlatform.IPhonePlayer);
+        string printed = Game.Printed(() => g.Do("press RestoreButton.RestoreButtonClicked"));
+        Assert.Contains("リストアきてる", printed);
+        Assert.Contains("nothing to restore: item3", printed);
         Assert.Equal(0, shop.RisuButton);
         Application.platform = RuntimePlatform.Android;
-        output = new System.IO.StringWriter();
-        Console.SetOut(output);
-        try { g.Do("press RestoreButton.RestoreButtonClicked"); }
-        finally { Console.SetOut(console); }
-        Assert.DoesNotContain("nothing to restore", output.ToString());
+        Assert.DoesNotContain("nothing to restore", Game.Printed(() => g.Do("press RestoreButton.RestoreButtonClicked")));
     }
 
     [Fact]
@@ -238,13 +230,9 @@ public class ExtrasTests
         using var g = Game.Ready(() => { PlayerPrefs.SetInt("PlayTimePP", 3720); });
         g.Do("press menubutton.buttonMain6");
         Assert.Equal("PlayTime:\n1時間02分", g.Text("menubutton.MenuTxt[19]"));
-        var output = new System.IO.StringWriter();
-        var console = Console.Out;
-        Console.SetOut(output);
-        try { g.Do("press menubutton.saito", "press menubutton.rebyuu"); }
-        finally { Console.SetOut(console); }
-        Assert.Contains("OpenURL: http://studio.example/monnkani.html", output.ToString());
-        Assert.Contains("OpenURL: https://play.google.com/", output.ToString());
+        string printed = Game.Printed(() => g.Do("press menubutton.saito", "press menubutton.rebyuu"));
+        Assert.Contains("OpenURL: http://studio.example/monnkani.html", printed);
+        Assert.Contains("OpenURL: https://play.google.com/", printed);
         g.Do("press menubutton.kurebo");
         Assert.True(g.Menu.MenuObj[119].activeSelf);
         g.Do("press menubutton.taitoruhe", "wait 0.5");

@@ -32,7 +32,7 @@ public sealed class Game : IDisposable
     static object Copy(object o) { return o is Array a ? a.Clone() : o; }
 
     /// <summary>A game past the title and the tutorial, in "main".</summary>
-    public static Game Main(RuntimePlatform platform = RuntimePlatform.Android, Action<Game> before = null)
+    public static Game InMain(RuntimePlatform platform = RuntimePlatform.Android, Action<Game> before = null)
     {
         var g = new Game(platform);
         PlayerPrefs.SetInt("TyuutoNowPP", 999);
@@ -44,7 +44,7 @@ public sealed class Game : IDisposable
     /// <summary>A game in "main" with today's login bonus and the first-start gift already taken.</summary>
     public static Game Ready(Action before = null)
     {
-        return Main(before: _ =>
+        return InMain(before: _ =>
         {
             PlayerPrefs.SetInt("year", DateTime.Now.Year);
             PlayerPrefs.SetInt("month", DateTime.Now.Month);
@@ -61,7 +61,16 @@ public sealed class Game : IDisposable
         return output.ToString();
     }
 
-    public string Show() { return Do("show"); }
+    /// <summary>What the game printed while doing that.</summary>
+    public static string Printed(Action a)
+    {
+        var output = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(output);
+        try { a(); }
+        finally { Console.SetOut(console); }
+        return output.ToString();
+    }
 
     /// <summary>The text a placeholder field shows, such as "menubutton.MenuTxt[8]".</summary>
     public string Text(string label)

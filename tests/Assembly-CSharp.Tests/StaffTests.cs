@@ -6,7 +6,7 @@ public class StaffTests
 {
     static Game WithStaff(params (int id, int lv)[] staff)
     {
-        var g = Game.Main(before: _ =>
+        var g = Game.InMain(before: _ =>
         {
             foreach (var (id, lv) in staff) PlayerPrefs.SetInt("kyaraLv" + id, lv);
             PlayerPrefs.SetInt("sikinn", 5000);

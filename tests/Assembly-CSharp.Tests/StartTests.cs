@@ -31,7 +31,7 @@ public class StartTests
     [Fact]
     public void NewDayPaysTheLoginBonusOnce()
     {
-        using var g = Game.Main();
+        using var g = Game.InMain();
         Assert.Equal("ログイン1日目！", g.Text("menubutton.MenuTxt[13]"));
         Assert.Equal("名声：15\n資金：90\nガチャチケ：2\nエナジー：135", g.Text("menubutton.MenuTxt[14]"));
         Assert.Equal(20 + 90, suuji.sikinn);
@@ -45,7 +45,7 @@ public class StartTests
     [Fact]
     public void LoginBonusGrowsWithDaysAndCleared()
     {
-        using var g = Game.Main(before: _ => { PlayerPrefs.SetInt("loginPP", 4); PlayerPrefs.SetInt("BkuriaPP141", 1); });
+        using var g = Game.InMain(before: _ => { PlayerPrefs.SetInt("loginPP", 4); PlayerPrefs.SetInt("BkuriaPP141", 1); });
         Assert.Equal("ログイン5日目！", g.Text("menubutton.MenuTxt[13]"));
         Assert.Equal("ログインボーナスＬｖ2", g.Text("menubutton.MenuTxt[23]"));
                 Assert.Equal("名声：405\n資金：2850\nガチャチケ：114\nエナジー：4275", g.Text("menubutton.MenuTxt[14]"));
@@ -54,7 +54,7 @@ public class StartTests
     [Fact]
     public void IncomeRisesEachSecondAndHoldShowsRates()
     {
-        using var g = Game.Main(before: _ => { Today(); PlayerPrefs.SetInt("UpgurePP1", 3); PlayerPrefs.SetInt("UpgurePP2", 2); });
+        using var g = Game.InMain(before: _ => { Today(); PlayerPrefs.SetInt("UpgurePP1", 3); PlayerPrefs.SetInt("UpgurePP2", 2); });
         int money = suuji.sikinn, tickets = suuji.tike;
         Assert.Equal(6, suuji.sikinna);
         Assert.Equal(2, suuji.tikea);
@@ -73,7 +73,7 @@ public class StartTests
     public void OfflineTimePaysAtStartAndOnResume()
     {
         long now = (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
-        using var g = Game.Main(before: _ =>
+        using var g = Game.InMain(before: _ =>
         {
             Today();
             PlayerPrefs.SetInt("maenow", (int)now - 1000);
@@ -95,7 +95,7 @@ public class StartTests
     [Fact]
     public void FameReachingTheNextRankRanksUpWithRewards()
     {
-        using var g = Game.Main(before: _ => { Today(); PlayerPrefs.SetInt("meisei", 45); });
+        using var g = Game.InMain(before: _ => { Today(); PlayerPrefs.SetInt("meisei", 45); });
         Assert.Equal(2, suuji.rannku);
         Assert.Equal("1 → 2", g.Text("suuji.SuujiTxt[0]"));
         // 2*2*0.5+50 money, 2 tickets, 0+30 energy

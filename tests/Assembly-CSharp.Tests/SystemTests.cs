@@ -5,16 +5,6 @@ using Xunit;
 // Jobs 22-28: delete the save, clock set back, splash wait, decorations, touch log, text spawn, test buttons.
 public class SystemTests
 {
-    static string Printed(Action a)
-    {
-        var output = new System.IO.StringWriter();
-        var console = Console.Out;
-        Console.SetOut(output);
-        try { a(); }
-        finally { Console.SetOut(console); }
-        return output.ToString();
-    }
-
     [Fact]
     public void DeletingTheSaveKeepsPurchasesAndRestartsAtTitle()
     {
@@ -94,9 +84,9 @@ public class SystemTests
     public void TapLogsTheColliderUnderIt()
     {
         using var g = Game.Ready();
-        Assert.Contains("kannbannkyara", Printed(() => g.Do("tap")));
+        Assert.Contains("kannbannkyara", Game.Printed(() => g.Do("tap")));
         Input.mousePosition = new Vector3(0, 0, 0);
-        Assert.DoesNotContain("kannbannkyara", Printed(() => { Input.Tap(new Vector3(0, 0, 0)); Engine.Frame(); }));
+        Assert.DoesNotContain("kannbannkyara", Game.Printed(() => { Input.Tap(new Vector3(0, 0, 0)); Engine.Frame(); }));
     }
 
     [Fact]
