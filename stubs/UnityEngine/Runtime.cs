@@ -41,7 +41,7 @@ namespace UnityEngine
         public static void Log(object message) { Console.WriteLine(message); }
     }
 
-    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+    public enum RuntimePlatform { OSXPlayer = 1, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
     public static class Application
@@ -106,7 +106,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) { store.floats[key] = value; }
         public static string GetString(string key, string defaultValue) { return store.strings.TryGetValue(key, out var v) ? v : defaultValue; }
         public static void SetString(string key, string value) { store.strings[key] = value; }
-        public static bool HasKey(string key) { return store.ints.ContainsKey(key) || store.floats.ContainsKey(key) || store.strings.ContainsKey(key); }
         public static void DeleteKey(string key) { store.ints.Remove(key); store.floats.Remove(key); store.strings.Remove(key); }
         public static void DeleteAll() { store = new Store(); }
         public static void Save() { if (file != null) File.WriteAllText(file, JsonSerializer.Serialize(store)); }

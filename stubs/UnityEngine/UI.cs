@@ -31,13 +31,11 @@ namespace UnityEngine.UI
     public class Text : Graphic
     {
         public string text = "";
-        public int fontSize;
     }
 
     public class Image : Graphic
     {
         public Sprite sprite;
-        public float fillAmount = 1f;
     }
 
     public class ScrollRect : MonoBehaviour
@@ -66,18 +64,13 @@ namespace UnityEngine.UI
     {
         public string text = "";
     }
-
-    public class Button : MonoBehaviour
-    {
-        public readonly UnityEvent onClick = new UnityEvent();
-    }
 }
 
 namespace TMPro
 {
     using UnityEngine;
 
-    public enum TextAlignmentOptions { TopLeft, Top, Center, Left, Right }
+    public enum TextAlignmentOptions { Left, Center, Right }
 
     public class TMP_Text : UnityEngine.UI.Graphic
     {

@@ -1,13 +1,13 @@
 // Stand-in for the iTween tween asset: MoveBy, MoveTo, ScaleTo and ShakePosition move, scale or
-// shake an object over "time" after "delay" in the player loop, straight-line (every ease type
-// runs linear), once, or again and again with "loopType" "loop" or "pingPong". Not the asset itself.
+// shake an object over "time" after "delay" in the player loop, straight-line, once, or again and
+// again with "loopType" "loop" or "pingPong". Not the asset itself.
 using System;
 using System.Collections;
 using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-    public enum EaseType { linear, easeInQuad, easeOutQuad, easeInOutQuad, easeOutBack, spring, punch }
+    public enum EaseType { linear }
 
     enum Kind { MoveBy, MoveTo, ScaleTo, Shake }
 

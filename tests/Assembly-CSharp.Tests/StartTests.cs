@@ -37,9 +37,12 @@ public class StartTests
         Assert.Equal(20 + 90, suuji.sikinn);
         Assert.Equal(1, PlayerPrefs.GetInt("loginPP"));
         Assert.Equal(50, suuji.sukiti);
-        g.Do("tap", "wait 1");
-        Assert.Equal(1, PlayerPrefs.GetInt("loginPP"));
         Assert.Equal(menubutton.gerityuu, DateTime.Now.Hour == menubutton.geriH ? 1 : 0);
+        g.Do("quit");
+        using var again = new Game(saveFile: g.SaveFile);
+        again.Do("tap", "wait 1");
+        Assert.Equal(1, PlayerPrefs.GetInt("loginPP"));
+        Assert.Equal(20 + 90, suuji.sikinn);
     }
 
     [Fact]
