@@ -113,7 +113,7 @@ public static int syokai = 0;
         if (meisei >= 100000000)
         {
             int meiseizouka = (int)(meisei * 0.00000001);
-            meisei2 = meiseizouka;
+            meisei2 += meiseizouka;
             meisei -= meiseizouka * 100000000;
             PlayerPrefs.SetInt("meisei", meisei);
             PlayerPrefs.SetInt("meisei2", meisei2);
@@ -122,7 +122,7 @@ public static int syokai = 0;
         if (sikinn >= 100000000)
         {
             int sikinnzouka = (int)(sikinn * 0.00000001);
-            sikinn2 = sikinnzouka;
+            sikinn2 += sikinnzouka;
             sikinn -= sikinnzouka * 100000000;
             PlayerPrefs.SetInt("sikinn", sikinn);
             PlayerPrefs.SetInt("sikinn2", sikinn2);
