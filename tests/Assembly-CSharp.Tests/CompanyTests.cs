@@ -14,8 +14,13 @@ public class CompanyTests
         Assert.True(g.Menu.MenuObj[16].activeSelf);
         g.Do("tap", "wait 0.2");
         Assert.Equal(1, Story.Sstart);
-        g.Do("type TextSaveScript.inputField 怪物商会", "press TextSaveScript.SaveText", "wait 0.1", "tap", "wait 0.5");
+        g.Do("type TextSaveScript.inputField 怪物商会", "press TextSaveScript.SaveText", "wait 0.1", "tap");
         Assert.Equal((0, 2), (Story.Sstart, menubutton.TyuutoNow));
+        var fade = g.Script<FadeScript>().fadeImage;
+        g.Do("wait 0.1");
+        Assert.True(fade.gameObject.activeSelf && fade.color.a < 1f);
+        g.Do("wait 0.5");
+        Assert.False(fade.gameObject.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("TyuutoNowPP"));
         Assert.False(g.Menu.MenuObj[15].activeSelf);
         Assert.Equal("怪物商会", g.Text("menubutton.MenuTxt[8]"));
