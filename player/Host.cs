@@ -104,6 +104,12 @@ public static class Host
         var method = component.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
             .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == (parts.Length > 1 ? 1 : 0));
         if (method == null) { output.WriteLine("no handler " + parts[0]); return; }
+        // shop0..shop7 are what the store calls when a purchase completes; no button calls them.
+        if (component is shop && name.Length > 4 && name.StartsWith("shop") && char.IsDigit(name[4]))
+        {
+            output.WriteLine("only the store completes a purchase: " + parts[0]);
+            return;
+        }
         var args = parts.Length > 1
             ? new[] { Convert.ChangeType(parts[1], method.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture) }
             : new object[0];

@@ -102,6 +102,8 @@ public class ExtrasTests
         Assert.True(store.Obj[11].activeSelf);
         Assert.Equal(0, shop.KAKINN[1]);
         Assert.Equal(1, logowait.AllWait);
+        Assert.StartsWith("only the store", g.Do("press shop.shop1"));
+        Assert.Equal(0, shop.KAKINN[1]);
         g.Do("press shop.misskuri");
         Assert.False(store.Obj[11].activeSelf);
         // the store stand-in never completes a purchase; the test completes one itself
