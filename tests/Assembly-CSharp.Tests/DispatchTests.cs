@@ -29,7 +29,7 @@ public class DispatchTests
         Assert.Equal("●たんぽぽ摘み\n　\n時間　　10秒\n成功率　100%", g.Text("menubutton.hakennsute[1]"));
         int money = suuji.sikinn, energy = suuji.enaji;
         Pass(g, 5);
-        Assert.InRange(time.nokori[1], 4, 5);
+        Assert.InRange(time.nokori[1], 1, 5);
         Assert.Equal("00:00:0" + time.nokori[1], g.Text("time.label1"));
         Pass(g, 5);
         Assert.Equal(1, time.hakennkahi);

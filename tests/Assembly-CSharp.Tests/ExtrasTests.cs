@@ -23,6 +23,10 @@ public class ExtrasTests
         g.Do("wait 0.6", "press menubutton.ZennMessbutton", "press menubutton.tegami");
         Assert.True(g.Menu.MenuObj[114].activeSelf);
         g.Do("press menubutton.tegami2", "press menubutton.tegami3");
+        datakyara.konpu = 100;
+        g.Do("press menubutton.tegami", "wait 0.1");
+        Assert.Equal(1, PlayerPrefs.GetInt("konngamiPP1"));
+        Assert.StartsWith("図鑑コンプおめでとう", g.Text("menubutton.MenuTxt[3]"));
         Assert.True(g.Script<shop>().Obj[0].activeSelf);
         Assert.Equal(5, menubutton.menuiti);
     }
@@ -111,6 +115,10 @@ public class ExtrasTests
         Assert.Equal(1, PlayerPrefs.GetInt("KAKINNPP3"));
         Assert.False(store.Obj[10].activeSelf);
         Assert.True(store.Obj[8].activeSelf);
+        int skips = suuji.sukiti;
+        store.shop6();
+        store.shop7();
+        Assert.Equal(skips + 700, suuji.sukiti);
         g.Do("press shop.endbutton");
         Assert.False(store.Obj[0].activeSelf);
     }

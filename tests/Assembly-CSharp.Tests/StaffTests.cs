@@ -35,6 +35,9 @@ public class StaffTests
         Assert.True(souto.ranks[5] < souto.ranks[3] && souto.ranks[3] < souto.ranks[1]);
         g.Do("press menubutton.buttonSouto", "press menubutton.buttonSouto", "press menubutton.buttonSouto", "press menubutton.buttonSouto", "wait 0.1");
         Assert.Equal(1, souto.syurui);
+        g.Do("press menubutton.buttonzokuseiMizu");
+        Assert.True(g.Menu.monniti3.activeSelf && !g.Menu.monniti1.activeSelf && !g.Menu.zokubo3.activeSelf);
+        Assert.Equal(1, kyaraitirann.KyaraItirannKousinn);
     }
 
     [Fact]
@@ -116,6 +119,29 @@ public class StaffTests
         suuji.tike = 0;
         g.Do("press menubutton.buttonkyaraModoru", "press menubutton.buttonGatya1");
         Assert.Equal(2, menubutton.gkai[1]);
+    }
+
+    [Fact]
+    public void EachBannerShowsItsCostAndCollection()
+    {
+        using var g = WithStaff((25, 1), (26, 1));
+        var banners = new (string press, int cost, string text)[]
+        {
+            ("gatyaNbutton", 1, "menubutton.MenuTxt[11]"), ("gatyaRbutton", 20, "menubutton.MenuTxt[12]"), ("gatyaSRbutton", 700, "menubutton.MenuTxt[20]"),
+            ("gatyaSSRbutton", 8000, "menubutton.MenuTxt[24]"), ("gatyaURbutton", 400000, "menubutton.MenuTxt[40]"),
+        };
+        g.Do("press menubutton.buttonMain5");
+        foreach (var (press, cost, text) in banners)
+        {
+            g.Do("press menubutton." + press + " 0");
+            Assert.Equal(cost, menubutton.GSyurui);
+            Assert.StartsWith("収集\n", g.Text(text));
+            g.Do("press menubutton.buttonGatyaModoru");
+        }
+        Assert.Equal("収集\n(0/6)\n(2/6)\n(0/6)", g.Text("menubutton.MenuTxt[20]"));
+        suuji.tike = 100;
+        g.Do("press menubutton.gatyaSRbutton 0", "press menubutton.buttonGatya1");
+        Assert.Equal(100, suuji.tike);
     }
 
     [Fact]

@@ -5,13 +5,6 @@ using Xunit;
 // Jobs 1-5: title, start of main, idle income, offline earnings, rank up.
 public class StartTests
 {
-    static void Today()
-    {
-        PlayerPrefs.SetInt("year", DateTime.Now.Year);
-        PlayerPrefs.SetInt("month", DateTime.Now.Month);
-        PlayerPrefs.SetInt("day", DateTime.Now.Day);
-    }
-
     [Fact]
     public void TitleWelcomesOnceThenShowsTipsAndLoadsMain()
     {
@@ -57,7 +50,7 @@ public class StartTests
     [Fact]
     public void IncomeRisesEachSecondAndHoldShowsRates()
     {
-        using var g = Game.InMain(before: _ => { Today(); PlayerPrefs.SetInt("UpgurePP1", 3); PlayerPrefs.SetInt("UpgurePP2", 2); });
+        using var g = Game.Ready(() => { PlayerPrefs.SetInt("UpgurePP1", 3); PlayerPrefs.SetInt("UpgurePP2", 2); });
         int money = suuji.sikinn, tickets = suuji.tike;
         Assert.Equal(6, suuji.sikinna);
         Assert.Equal(2, suuji.tikea);
@@ -76,9 +69,8 @@ public class StartTests
     public void OfflineTimePaysAtStartAndOnResume()
     {
         long now = (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
-        using var g = Game.InMain(before: _ =>
+        using var g = Game.Ready(() =>
         {
-            Today();
             PlayerPrefs.SetInt("maenow", (int)now - 1000);
             PlayerPrefs.SetInt("sikinna", 10);
         });
@@ -98,7 +90,7 @@ public class StartTests
     [Fact]
     public void FameReachingTheNextRankRanksUpWithRewards()
     {
-        using var g = Game.InMain(before: _ => { Today(); PlayerPrefs.SetInt("meisei", 45); });
+        using var g = Game.Ready(() => PlayerPrefs.SetInt("meisei", 45));
         Assert.Equal(2, suuji.rannku);
         Assert.Equal("1 → 2", g.Text("suuji.SuujiTxt[0]"));
         // 2*2*0.5+50 money, 2 tickets, 0+30 energy
