@@ -71,7 +71,7 @@ public static class Host
             case "show":
                 foreach (var c in Engine.Components)
                 {
-                    string text = c is Text t ? t.text : c is TMP_Text tmp ? tmp.text : null;
+                    string text = TextOf(c);
                     if (!string.IsNullOrEmpty(text) && c.gameObject.activeInHierarchy)
                         output.WriteLine(c.gameObject.name + ": " + text.Replace("\n", "\\n"));
                 }
@@ -94,6 +94,12 @@ public static class Host
                 break;
         }
         return true;
+    }
+
+    /// <summary>What a text component shows, or null for any other component.</summary>
+    public static string TextOf(Component c)
+    {
+        return c is Text t ? t.text : c is TMP_Text tmp ? tmp.text : null;
     }
 
     static void Press(string rest, TextWriter output)

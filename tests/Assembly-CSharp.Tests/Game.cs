@@ -76,11 +76,7 @@ public sealed class Game : IDisposable
     public string Text(string label)
     {
         foreach (var c in Engine.Components)
-            if (c.gameObject.name == label && c.gameObject.activeInHierarchy)
-            {
-                if (c is UnityEngine.UI.Text t) return t.text;
-                if (c is TMPro.TMP_Text tmp) return tmp.text;
-            }
+            if (c.gameObject.name == label && c.gameObject.activeInHierarchy && Host.TextOf(c) != null) return Host.TextOf(c);
         return null;
     }
 
