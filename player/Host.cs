@@ -86,6 +86,10 @@ public static class Host
                 else Engine.Guard(() => new GameObject(type.Name).AddComponent(type));
                 break;
             }
+            case "pause":
+            case "resume":
+                Engine.Pause(words[0] == "pause");
+                break;
             case "quit":
                 PlayerPrefs.Save();
                 return false;

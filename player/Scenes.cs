@@ -94,11 +94,13 @@ public static class Scenes
         }
 
         Put<RestoreButton>("RestoreButton");
-        System.Action[] buys = { shopScript.shop0, shopScript.shop1, shopScript.shop2, shopScript.shop3 };
-        for (int i = 0; i < 4; i++)
+        // IAPButton#1..#7: the packs 0..3, the letter's pack 4, the skip-ticket packs 6 and 7.
+        System.Action[] buys = { shopScript.shop0, shopScript.shop1, shopScript.shop2, shopScript.shop3, shopScript.shop4, shopScript.shop6, shopScript.shop7 };
+        int[] items = { 0, 1, 2, 3, 4, 6, 7 };
+        for (int i = 0; i < items.Length; i++)
         {
-            var buy = Put<IAPButton>("buttonBuy" + i);
-            buy.productId = "item" + i;
+            var buy = Put<IAPButton>("buttonBuy" + items[i]);
+            buy.productId = "item" + items[i];
             buy.onPurchaseComplete.AddListener(buys[i]);
             buy.onPurchaseFailed.AddListener(shopScript.ShowMissPanels);
         }
