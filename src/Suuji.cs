@@ -942,6 +942,7 @@ if (rannku % 10 == 0 && rannku < 160)
         {
             sikinn += syou;
         }
+        jisseki.sikinnzenn = (int)Math.Min(2000000000L, (long)jisseki.sikinnzenn + syou);
 
         if (sikinn >= 100000000)
         {

@@ -243,6 +243,11 @@ public class jisseki : MonoBehaviour
   }
 
   n = 5;
+  if(sikinnzenn >= rankup[n] && rank[n] < 15){
+    DataBObj[n].SetActive(false);
+    DataObj[1].SetActive(true);
+    DataObj[2].SetActive(true);
+  }
  
         for(int i = 0;i <= 5;i++){
          Image kiji =  coin[i].GetComponent<Image>();

@@ -512,6 +512,7 @@ public partial class menubutton : MonoBehaviour
 		{
 			hakennkann = hakennNo2;
 			time.nokori[hakennNo2] = 0;
+			PlayerPrefs.SetInt("nokoriH[" + hakennNo2 + "]", 0);
 			time.nokorimoto[hakennNo2] = 1;
 			time.hakennkaisi = 3;
 			kikanntome = 1;

@@ -71,6 +71,11 @@ public class DispatchTests
         Assert.Equal(0, time.nokori[1]);
         Assert.Equal(money, suuji.sikinn);
         Assert.Equal(0, menubutton.kikanntome);
+        g.Do("quit");
+        using var again = new Game(saveFile: g.SaveFile);
+        again.Do("tap", "wait 1", "press menubutton.buttonMain2", "press menubutton.hakennbutton1");
+        Assert.Equal(1, menubutton.hakennNo);
+        Assert.Equal(1, menubutton.itirantyuu);
     }
 
     [Fact]

@@ -164,6 +164,15 @@ public class ExtrasTests
         Assert.True(done.DataBObj[0].activeSelf);
         g.Do("press jisseki.endbutton");
         Assert.False(done.DataObj[0].activeSelf);
+        suuji.HenndouSikinn(30000 - 20);
+        g.Do("press jisseki.jissekibutton");
+        Assert.Equal("30000 / 30000", done.DataTxt[5].text);
+        Assert.False(done.DataBObj[5].activeSelf);
+        energy = suuji.enaji;
+        g.Do("press jisseki.housyuu5");
+        Assert.Equal(energy + 200, suuji.enaji);
+        Assert.Equal("30000 / 240000", done.DataTxt[5].text);
+        Assert.True(done.DataBObj[5].activeSelf);
     }
 
     [Fact]
