@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class Story : MonoBehaviour
 {
 	public static int Sstart;	//2:開始の依頼 1:再生中 0:なし;
-	public static int no;		//900+:チュートリアル 101:回想;
+	public static int no;		//900+:チュートリアル 100+i:ストーリー一覧の行i(101は回想);
 	public Text serifuText;
 	GameObject refObj;
 	int namaemati;
@@ -64,6 +64,16 @@ public class Story : MonoBehaviour
 		}
 	}
 
+	//ストーリー一覧の行iからストーリー100+iを再生;
+	public void sutoSaisei(int i)
+	{
+		se.toto[1] = 1;
+		no = 100 + i;
+		Sstart = 2;
+		menubutton.SutoNew[i] = 1;
+		PlayerPrefs.SetInt("SutoNewPP" + i, 1);
+	}
+
 	void owari(menubutton menu)
 	{
 		if (no >= 900)
@@ -72,7 +82,7 @@ public class Story : MonoBehaviour
 			menubutton.kikanntome = 0;
 			FadeScript.rise = 1;
 			menu.MenuObj[15].SetActive(false);
-			menubutton.TyuutoNow++;
+			menubutton.TyuutoNow = no == 921 ? 998 : menubutton.TyuutoNow + 1;	//921が最後のチュートリアル;
 			PlayerPrefs.SetInt("TyuutoNowPP", menubutton.TyuutoNow);
 		}
 		else

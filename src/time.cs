@@ -366,6 +366,7 @@ public class time : MonoBehaviour
 			menubutton.hakennkann = 0;
 			return;
 		}
+		if (menubutton.TyuutoNow == 13) menubutton.TyuutoNow = 14;
 		this.kikannhyouji4.SetActive(false);
 		this.Obj[5].SetActive(false);
 		double hrt = 0.0;

@@ -31,6 +31,31 @@ public class CompanyTests
         Assert.Equal(1, Story.Sstart);
         g.Do("tap", "wait 0.5");
         Assert.Equal(5, PlayerPrefs.GetInt("TyuutoNowPP"));
+        // then as the pointers lead: training, dispatch, its result, home, battle
+        string staff = "kyaraitirann#" + System.Array.FindIndex(datakyara.LV, 1, lv => lv > 0) + ".buttonkyara";
+        void Plays(int no, params string[] commands)
+        {
+            g.Do(commands);
+            Assert.Equal((1, no), (Story.Sstart, Story.no));
+            g.Do("tap", "wait 0.5");
+            Assert.Equal(no - 899, PlayerPrefs.GetInt("TyuutoNowPP"));
+        }
+        Plays(906, "press menubutton.buttonMain4", "press menubutton.kunnrennButton", "press menubutton.kunnrennbutton1", "wait 0.2");
+        Plays(908, "press " + staff, "press menubutton.buttonMain2", "wait 0.2");
+        Plays(910, "press menubutton.hakennbutton1", "press " + staff, "wait 0.2");
+        Plays(912, "press menubutton.hakenntannki1", "press hakennitirann#1.hakennerabu", "wait 0.5");
+        time.starttime[1] -= 20;
+        g.Do("wait 1");
+        Assert.Equal(14, menubutton.TyuutoNow);
+        Plays(915, "press time.hakennowari", "wait 0.5");
+        Plays(917, "press menubutton.buttonMain1", "wait 0.2");
+        Plays(919, "press menubutton.buttonMain3", "wait 0.2");
+        g.Do("press menubutton.batobuttonTuujyou 0", "press batoitirann#1.batoruerabu", "wait 0.2", "press menubutton.batobutton1", "press " + staff, "wait 0.5",
+            "press menubutton.batokaisiB", "wait 30", "press battle.BatoTattiTap", "wait 0.3", "press battle.BatoTattiTap", "wait 0.3", "press battle.BatoTattiTap", "wait 0.8");
+        Assert.Equal((1, 921), (Story.Sstart, Story.no));
+        g.Do("tap", "wait 1");
+        Assert.Equal(999, PlayerPrefs.GetInt("TyuutoNowPP"));
+        Assert.Equal("ログイン1日目！", g.Text("menubutton.MenuTxt[13]"));
     }
 
     [Fact]

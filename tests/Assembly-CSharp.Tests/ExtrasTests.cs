@@ -182,6 +182,15 @@ public class ExtrasTests
         g.Do("press menubutton.sutoitirann");
         Assert.True(g.Menu.MenuObj[14].activeSelf);
         Assert.Equal("新規社員あと 5人", g.Text("menubutton.MenuTxt[26]"));
+        // a row plays its story (101 asks the name again) and the list comes back, the row seen
+        g.Do("press Story.sutoSaisei 1", "wait 0.2");
+        Assert.Equal((1, 101), (Story.Sstart, Story.no));
+        g.Do("type TextSaveScript.inputField 怪物商会", "press TextSaveScript.SaveText", "wait 0.1", "tap", "wait 0.5");
+        Assert.Equal(0, Story.Sstart);
+        Assert.False(g.Menu.MenuObj[15].activeSelf);
+        Assert.True(g.Menu.MenuObj[14].activeSelf);
+        Assert.False(g.Menu.SutoObj[1].activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("SutoNewPP1"));
         g.Do("press menubutton.sutoitirannend", "press menubutton.keyitirann", "wait 0.1");
         var rows = Rows();
         Assert.Equal(2, rows.Count);
