@@ -95,13 +95,13 @@ public static class Scenes
 
         Put<RestoreButton>("RestoreButton");
         // IAPButton#1..#7: the packs 0..3, the letter's pack 4, the skip-ticket packs 6 and 7.
-        System.Action[] buys = { shopScript.shop0, shopScript.shop1, shopScript.shop2, shopScript.shop3, shopScript.shop4, shopScript.shop6, shopScript.shop7 };
-        int[] items = { 0, 1, 2, 3, 4, 6, 7 };
-        for (int i = 0; i < items.Length; i++)
+        (int item, System.Action complete)[] packs = { (0, shopScript.shop0), (1, shopScript.shop1), (2, shopScript.shop2), (3, shopScript.shop3),
+            (4, shopScript.shop4), (6, shopScript.shop6), (7, shopScript.shop7) };
+        foreach (var pack in packs)
         {
-            var buy = Put<IAPButton>("buttonBuy" + items[i]);
-            buy.productId = "item" + items[i];
-            buy.onPurchaseComplete.AddListener(buys[i]);
+            var buy = Put<IAPButton>("buttonBuy" + pack.item);
+            buy.productId = "item" + pack.item;
+            buy.onPurchaseComplete.AddListener(pack.complete);
             buy.onPurchaseFailed.AddListener(shopScript.ShowMissPanels);
         }
 

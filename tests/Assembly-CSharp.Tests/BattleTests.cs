@@ -17,7 +17,7 @@ public class BattleTests
         return g;
     }
 
-    static void Fight(Game g, string start = "press menubutton.batokaisiB")
+    internal static void Fight(Game g, string start = "press menubutton.batokaisiB")
     {
         g.Do(start, "wait 30");
         Taps(g);

@@ -50,8 +50,8 @@ public class CompanyTests
         Plays(915, "press time.hakennowari", "wait 0.5");
         Plays(917, "press menubutton.buttonMain1", "wait 0.2");
         Plays(919, "press menubutton.buttonMain3", "wait 0.2");
-        g.Do("press menubutton.batobuttonTuujyou 0", "press batoitirann#1.batoruerabu", "wait 0.2", "press menubutton.batobutton1", "press " + staff, "wait 0.5",
-            "press menubutton.batokaisiB", "wait 30", "press battle.BatoTattiTap", "wait 0.3", "press battle.BatoTattiTap", "wait 0.3", "press battle.BatoTattiTap", "wait 0.8");
+        g.Do("press menubutton.batobuttonTuujyou 0", "press batoitirann#1.batoruerabu", "wait 0.2", "press menubutton.batobutton1", "press " + staff, "wait 0.5");
+        BattleTests.Fight(g);
         Assert.Equal((1, 921), (Story.Sstart, Story.no));
         g.Do("tap", "wait 1");
         Assert.Equal(999, PlayerPrefs.GetInt("TyuutoNowPP"));
