@@ -242,7 +242,7 @@ public class ToggleScript : MonoBehaviour
         }
         else if (sikibetu == 6)
         {
-            // Options 6, 10 and 11 only store the flag and set no static fields here.
+            // Options 6, 9, 10, 11 and 12 only store the flag and set no static fields here.
             if (toggle.isOn)
             {
                 PlayerPrefs.SetInt("baruopuPP" + 6, 1);
@@ -285,6 +285,10 @@ public class ToggleScript : MonoBehaviour
             {
                 PlayerPrefs.SetInt("baruopuPP" + 8, 0);
             }
+        }
+        else if (sikibetu == 9 || sikibetu == 12)
+        {
+            PlayerPrefs.SetInt("baruopuPP" + sikibetu, toggle.isOn ? 1 : 0);
         }
         else if (sikibetu == 10)
         {

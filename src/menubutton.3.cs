@@ -261,13 +261,13 @@ public partial class menubutton : MonoBehaviour
 		meisei = (int)(meisei * 1.5f);
 		sikinn = (int)(sikinn * 2);
 		tike = (int)(tike * 2);
-		ena = (int)(sikinn * 1.5f);
+		ena = (int)(ena * 1.5f);
 		if (bonnsuu >= 10)
 		{
 			float key = 1 + (bonnsuu - 9) * 0.2f;
 			sikinn = (int)(sikinn * key);
 			tike = (int)(tike * key);
-			ena = (int)(sikinn * key);
+			ena = (int)(ena * key);
 		}
 		Barunn.sikinn = (int)(sikinn * 1.5f);
 		Barunn.tike = (int)(tike * 1.5f);

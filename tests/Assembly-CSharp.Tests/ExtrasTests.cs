@@ -236,8 +236,8 @@ public class ExtrasTests
         Assert.Equal(1, PlayerPrefs.GetInt("baruopuPP7"));
         Assert.True(music.BgmObj[1].activeSelf);
         Assert.False(music.BgmObj[19].activeSelf);
-        g.Do("toggle ToggleScript#1");
-        Assert.Equal(1, PlayerPrefs.GetInt("baruopuAPP"));
+        g.Do("toggle ToggleScript#1", "toggle ToggleScript#9", "toggle ToggleScript#12");
+        Assert.Equal((1, 1, 1), (PlayerPrefs.GetInt("baruopuAPP"), PlayerPrefs.GetInt("baruopuPP9"), PlayerPrefs.GetInt("baruopuPP12")));
         g.Do("slide Slider -10");
         Assert.Equal("50", g.Text("Volume.Txt[0]"));
         Assert.Equal(-10f, g.Script<Volume>().mixer.values["master"]);

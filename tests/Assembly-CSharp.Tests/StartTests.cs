@@ -26,7 +26,7 @@ public class StartTests
     {
         using var g = Game.InMain();
         Assert.Equal("ログイン1日目！", g.Text("menubutton.MenuTxt[13]"));
-        Assert.Equal("名声：15\n資金：90\nガチャチケ：2\nエナジー：135", g.Text("menubutton.MenuTxt[14]"));
+        Assert.Equal("名声：15\n資金：90\nガチャチケ：2\nエナジー：15", g.Text("menubutton.MenuTxt[14]"));
         Assert.Equal(20 + 90, suuji.sikinn);
         Assert.Equal(1, PlayerPrefs.GetInt("loginPP"));
         Assert.Equal(50, suuji.sukiti);
@@ -44,7 +44,11 @@ public class StartTests
         using var g = Game.InMain(before: _ => { PlayerPrefs.SetInt("loginPP", 4); PlayerPrefs.SetInt("BkuriaPP141", 1); });
         Assert.Equal("ログイン5日目！", g.Text("menubutton.MenuTxt[13]"));
         Assert.Equal("ログインボーナスＬｖ2", g.Text("menubutton.MenuTxt[23]"));
-                Assert.Equal("名声：405\n資金：2850\nガチャチケ：114\nエナジー：4275", g.Text("menubutton.MenuTxt[14]"));
+                Assert.Equal("名声：405\n資金：2850\nガチャチケ：114\nエナジー：285", g.Text("menubutton.MenuTxt[14]"));
+        // from level 11 on, each reward grows by its own value times the level's factor
+        using var high = Game.InMain(before: _ => PlayerPrefs.SetInt("BkuriaPP150", 1));
+        Assert.Equal("ログインボーナスＬｖ11", high.Text("menubutton.MenuTxt[23]"));
+        Assert.Equal("名声：30015\n資金：1008252\nガチャチケ：42005\nエナジー：42021", high.Text("menubutton.MenuTxt[14]"));
     }
 
     [Fact]
