@@ -9,7 +9,7 @@ public class suuji : MonoBehaviour {
 		private static DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, 0);
 		public static long GetUnixTime(DateTime dateTime)
 		{
-			return (long)(dateTime - UnixEpoch).TotalSeconds;
+			return (long)(dateTime.ToUniversalTime() - UnixEpoch).TotalSeconds;
 		}
 		public static DateTime GetDateTime(long unixTime)
 		{

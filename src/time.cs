@@ -44,7 +44,7 @@ public class time : MonoBehaviour
 	{
 		public static long GetUnixTime(DateTime dateTime)
 		{
-			return (long)(dateTime - UnixEpoch).TotalSeconds;
+			return (long)(dateTime.ToUniversalTime() - UnixEpoch).TotalSeconds;
 		}
 
 		public static DateTime GetDateTime(long unixTime)
@@ -454,6 +454,7 @@ public class time : MonoBehaviour
 		se.toto[1] = 1;
 		time.nokori[0] = 0;
 		time.nokorimoto[0] = time.nokori[0] + 1;
+		time.starttime[0] = this.now;
 		PlayerPrefs.SetInt("nokoriH[0]", time.nokori[0]);
 	}
 }

@@ -100,7 +100,7 @@ public class RulesTests
     [Fact]
     public void OfflineEarningsAreCappedByClearedRareBattles()
     {
-        long now = (long)(System.DateTime.Now - new System.DateTime(1970, 1, 1)).TotalSeconds;
+        long now = time.TimeUtil.GetUnixTime(System.DateTime.Now);
         using var g = Game.Ready(() =>
         {
             PlayerPrefs.SetInt("BkuriaPP101", 1);

@@ -72,7 +72,7 @@ public class StartTests
     [Fact]
     public void OfflineTimePaysAtStartAndOnResume()
     {
-        long now = (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
+        long now = time.TimeUtil.GetUnixTime(DateTime.Now);
         using var g = Game.Ready(() =>
         {
             PlayerPrefs.SetInt("maenow", (int)now - 1000);

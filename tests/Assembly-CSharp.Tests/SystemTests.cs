@@ -24,8 +24,23 @@ public class SystemTests
     [Fact]
     public void ClockSetBackWarnsAndStopsIncome()
     {
-        long now = (long)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds;
-        using var g = Game.Ready(() => { PlayerPrefs.SetInt("nowPP", (int)now + 100000); PlayerPrefs.SetInt("UpgurePP1", 3); });
+        using var g = Game.Ready(() => PlayerPrefs.SetInt("UpgurePP1", 3));
+        // a change of time zone after a clock check moves the local clock back, but not the time
+        g.Do("wait 2.1");
+        string zone = Environment.GetEnvironmentVariable("TZ");
+        try
+        {
+            Environment.SetEnvironmentVariable("TZ", "America/New_York");
+            TimeZoneInfo.ClearCachedData();
+            g.Do("wait 2.1");
+            Assert.Equal(0, time.fusei);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
+        PlayerPrefs.SetInt("nowPP", (int)time.TimeUtil.GetUnixTime(DateTime.Now) + 100000);
         g.Do("wait 2.1");
         Assert.Equal(1, time.fusei);
         Assert.Equal(0.3f, Time.timeScale);
