@@ -562,13 +562,13 @@ if (rannku % 10 == 0 && rannku < 160)
 
         {
 
-            if (PlayerPrefs.GetInt("rannku") >= 1000)
+            if (rannku >= 1000)
             {
-                rannkut.text = PlayerPrefs.GetInt("rannku").ToString();
+                rannkut.text = rannku.ToString();
             }
             else
             {
-                rannkut.text = " " + PlayerPrefs.GetInt("rannku").ToString();
+                rannkut.text = " " + rannku.ToString();
             }
 
             if (jisseki.sikinnzenn > 2000000000)

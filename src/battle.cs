@@ -916,7 +916,7 @@ public class battle : MonoBehaviour
         }
         else
         {
-            if (suuji.enaji < (int)(EnaNow * 0.5f))
+            if (suuji.enaji < (int)(EnaNow * 0.25f))
             {
                 BatoObj[27].SetActive(true);
                 BatoObj[28].SetActive(true);
@@ -1380,11 +1380,11 @@ public class battle : MonoBehaviour
         int CT = 30 + ((mikataDMg - tekiDMg) / 2);
         if (CT < 30) 
         {
-			CT = 30 - ((tekiDMg/mikataDMg)*6);
+			CT = 30 - ((tekiDMg/Mathf.Max(mikataDMg, 1))*6);
         }
 		else if(CT>70)
 		{
-			CT = 70 + ((mikataDMg/tekiDMg)*6);
+			CT = 70 + ((mikataDMg/Mathf.Max(tekiDMg, 1))*6);
 		}
         if (BatoNow < 6)//味カラ見たパターン
         {

@@ -2550,7 +2550,7 @@ public class databatoru : MonoBehaviour {
 		if (Bteki1[i] >= 1) {suu = suu + 1;}
 		if (Bteki2[i] >= 1){suu = suu + 1;}
 		if (Bteki3[i] >= 1){suu = suu + 1;}
-		float a2 = a / suu;
+		float a2 = (float)a / suu;
 		int q;
 		q = datakyara.QSE[Bteki1[i]];
 		Blv1[i] = (int)(((a2/q) - 1) * 10 +1);

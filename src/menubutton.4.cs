@@ -585,7 +585,7 @@ public partial class menubutton : MonoBehaviour
 			upgurefuka[num5].SetActive(value: true);
 			if (num8 == 0 || suuji.sikinn2 >= num8)
 			{
-				if (suuji.sikinn2 > num8 || suuji.sikinn > num7)
+				if (suuji.sikinn2 > num8 || suuji.sikinn >= num7)
 				{
 					upgurefuka[num5].SetActive(value: false);
 				}
@@ -625,7 +625,7 @@ public partial class menubutton : MonoBehaviour
 		}
 		if (num2 == 0 || suuji.sikinn2 >= num2)
 		{
-			if (suuji.sikinn2 >= 1 || suuji.sikinn > num)
+			if (suuji.sikinn2 > num2 || suuji.sikinn >= num)
 			{
 				se.toto[13] = 1;
 				suuji.SikinnHeri(upgurekane[i]);

@@ -741,7 +741,7 @@ public partial class menubutton : MonoBehaviour
 					}
 					kupgurefuka[k].SetActive(true);
 					if(sikinn3==0 || suuji.sikinn2 >= sikinn3)
-					if( suuji.sikinn2 > sikinn3 || suuji.sikinn > sikinn2)
+					if( suuji.sikinn2 > sikinn3 || suuji.sikinn >= sikinn2)
 					kupgurefuka[k].SetActive(false);	// あったら表示させない
 				}
 	}
@@ -772,7 +772,7 @@ public partial class menubutton : MonoBehaviour
 			sikinn2 = sikin-(sikinn3*100000000);	//　金額の右側取り出し
 		 }
 		 if(sikinn3==0 || suuji.sikinn2 >= sikinn3)
-		 if( suuji.sikinn2 > sikinn3 || suuji.sikinn > sikinn2)
+		 if( suuji.sikinn2 > sikinn3 || suuji.sikinn >= sikinn2)
 		 {
 			se.toto[13] = 1;
 			suuji.SikinnHeri(kupgurekane[i]);	//金額を減らす

@@ -135,6 +135,7 @@ public partial class menubutton : MonoBehaviour
 
     public void keyitirannjyunnbi()
     {
+        Fileitirann.id = 0;
         for (int i = 0; i < 15; i++)
         {
             if (suuji.rannku < (i * 10) + 10)

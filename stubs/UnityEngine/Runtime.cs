@@ -74,6 +74,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Floor(float f) { return (float)Math.Floor(f); }
+        public static int Max(int a, int b) { return Math.Max(a, b); }
     }
 
     /// <summary>The save: kept in memory and written to the plain file at <see cref="path"/>.</summary>
