@@ -7,19 +7,7 @@ public partial class menubutton : MonoBehaviour
 	{
 		private void Update()
 		{
-			this.MenuTxt[22].text = string.Concat(new object[]
-			{
-				"clickwait:",
-				this.clickwait,
-				"\nmenubutton.kikanntome:",
-				kikanntome,
-				"\nlogowait.AllWait:",
-				logowait.AllWait,
-				"\nBarunn.timeleft:",
-				(int)Barunn.timeleft,
-				"\ndoujiosi:",
-				doujiosi
-			});
+			this.MenuTxt[22].text = "clickwait:" + this.clickwait + "\nmenubutton.kikanntome:" + kikanntome + "\nlogowait.AllWait:" + logowait.AllWait + "\nBarunn.timeleft:" + (int)Barunn.timeleft + "\ndoujiosi:" + doujiosi;
 			if (this.clickwait == 1)
 			{
 				if (Input.GetMouseButtonDown(0) && this.clickwait2 == 0)
@@ -161,15 +149,15 @@ public partial class menubutton : MonoBehaviour
 			}
 			else if (kyaraitirann.yomiID == 2 && menuiti == 2 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
 			{
-				int num = (batotagu - 1) * 3;
-				for (int i = 1 + num; i <= 3 + num; i++)
+				int taguiti = (batotagu - 1) * 3;
+				for (int i = 1 + taguiti; i <= 3 + taguiti; i++)
 				{
 					if (bato[i] == kyaraitirann.sentakuID)
 					{
 						bato[i] = 0;
 					}
 				}
-				bato[batoNo + num] = kyaraitirann.sentakuID;
+				bato[batoNo + taguiti] = kyaraitirann.sentakuID;
 				this.buttonitirannModoru();
 				kyaraitirann.yomiID = 0;
 			}
@@ -252,7 +240,7 @@ public partial class menubutton : MonoBehaviour
 					this.KouseiB1.SetActive(false);
 				}
 				batoitirann.idH = 999;
-				base.Invoke("nomabatokesi", 0f);
+				Invoke("nomabatokesi", 0f);
 			}
 			if (time.hakennkaisi == 2 && menuiti == 1)
 			{
@@ -291,9 +279,9 @@ public partial class menubutton : MonoBehaviour
 			{
 				SocialC.iinn = hakenn[hakennNo2];
 				SocialC.iinn2 = datakyara.HAKE[hakennNo2];
-				Image component = this.hakennIcon[0].GetComponent<Image>();
+				Image HIcon = this.hakennIcon[0].GetComponent<Image>();
 				keisann.reakeisann(hakenn[hakennNo2]);
-				component.sprite = Resources.Load<Sprite>("IconK/" + keisann.rea);
+				HIcon.sprite = Resources.Load<Sprite>("IconK/" + keisann.rea);
 				if (time.hakennkahi == 1)
 				{
 					this.MenuObj[107].SetActive(true);
@@ -314,45 +302,32 @@ public partial class menubutton : MonoBehaviour
 				this.hakennmesse[1].text = kyarasyousai.me2;
 				this.hakennmesse[2].text = "名声：" + ((int)(datahakenn.Hsikinn[datakyara.HAKE[hakennNo2]] * 0.5f)).ToString("#") + "\n資金：" + datahakenn.Hsikinn[datakyara.HAKE[hakennNo2]] + "\nガチャチケ：" + datahakenn.Htike[datakyara.HAKE[hakennNo2]] + "\nエナジー：" + datahakenn.Hena[datakyara.HAKE[hakennNo2]] + "\nEXP：" + (datahakenn.Hsikinn[datakyara.HAKE[hakennNo2]] * 4).ToString("#");
 				this.hakennmesse[3].text = "■ " + datahakenn.Hname[datakyara.HAKE[hakennNo2]] + " ■";
-				int num = 0;
+				int jyougenn = 0;
 				if (datakyara.LV[hakenn[hakennNo2]] == 99 || datakyara.LV[hakenn[hakennNo2]] == 999 || datakyara.LV[hakenn[hakennNo2]] == 1999 || datakyara.LV[hakenn[hakennNo2]] == 2999)
 				{
 					if (datakyara.HAKE[hakennNo2] != 39)
 					{
-						num = 1;
+						jyougenn = 1;
 					}
 				}
-				if (time.hakennkahi == 1 && datakyara.HAKE[hakennNo2] != 39 && num == 0)
+				if (time.hakennkahi == 1 && datakyara.HAKE[hakennNo2] != 39 && jyougenn == 0)
 				{
 					datakyara.Expkeisann(hakenn[hakennNo2], datahakenn.Hsikinn[datakyara.HAKE[hakennNo2]] * 4);
 				}
 				if (datakyara.HAKE[hakennNo2] == 39)
 				{
 					this.hakennmesse[3].text = "最大レべルの上限アップ！";
-					this.hakennmesse[5].text = string.Concat(new object[]
-					{
-						"ＬＶアップ！\n",
-						datakyara.LV[hakenn[hakennNo2]] - 1,
-						" → ",
-						datakyara.LV[hakenn[hakennNo2]]
-					});
+					this.hakennmesse[5].text = "ＬＶアップ！\n" + (datakyara.LV[hakenn[hakennNo2]] - 1) + " → " + datakyara.LV[hakenn[hakennNo2]];
 				}
 				datakyara.HituyouExp(hakenn[hakennNo2]);
-				if (num == 1)
+				if (jyougenn == 1)
 				{
 					this.hakennmesse[4].text = "レベル上限に\n到達しています";
 				}
 				else if (datakyara.Lvato > datakyara.Lvmae)
 				{
 					time.LvupDayo = 0;
-					this.hakennmesse[4].text = string.Concat(new object[]
-					{
-						"<i>ＬＶアップ！\n",
-						datakyara.Lvmae,
-						" → ",
-						datakyara.Lvato,
-						"</i>"
-					});
+					this.hakennmesse[4].text = "<i>ＬＶアップ！\n" + datakyara.Lvmae + " → " + datakyara.Lvato + "</i>";
 				}
 				else if (datakyara.LV[hakenn[hakennNo2]] >= 300)
 				{
@@ -366,15 +341,15 @@ public partial class menubutton : MonoBehaviour
 				{
 					this.hakennmesse[4].text = "<size=35><color=#ffffffff>Next\n" + datakyara.EXP[hakenn[hakennNo2]] + " / " + datakyara.hituExp + "</color></size>";
 				}
-				jisseki component2 = base.GetComponent<jisseki>();
-				component2.jissekikakuninn();
+				jisseki jissekiscript = GetComponent<jisseki>();
+				jissekiscript.jissekikakuninn();
 				time.hakennkaisi = 3;
 			}
 			if (battle.BatoNow == 1)
 			{
 				this.KouseiB1.SetActive(false);
 				batoitirann.idH = 999;
-				base.Invoke("nomabatokesi", 0f);
+				Invoke("nomabatokesi", 0f);
 				this.KouseiBato[4].SetActive(true);
 				this.KouseiBato[5].SetActive(true);
 			}
@@ -477,14 +452,14 @@ public partial class menubutton : MonoBehaviour
 						{
 							ZennMesseOpne = 2000;
 						}
-						suuji component3 = this.MenuObj[131].GetComponent<suuji>();
-						component3.houtijyousyou();
+						suuji suujiscript = this.MenuObj[131].GetComponent<suuji>();
+						suujiscript.houtijyousyou();
 					}
 					else if (battle.BatoId > 300)
 					{
 						ZennMesseOpne = 1999;
-						suuji component4 = this.MenuObj[131].GetComponent<suuji>();
-						component4.houtijyousyou();
+						suuji suujiscript = this.MenuObj[131].GetComponent<suuji>();
+						suujiscript.houtijyousyou();
 					}
 					else
 					{
@@ -538,14 +513,14 @@ public partial class menubutton : MonoBehaviour
 				{
 					this.buttonMain3();
 					batoitirann.idH = 999;
-					base.Invoke("nomabatokesi", 0f);
+					Invoke("nomabatokesi", 0f);
 				}
 				else
 				{
 					this.batogamenn();
 				}
-				jisseki component5 = base.GetComponent<jisseki>();
-				component5.jissekikakuninn();
+				jisseki jissekiscript = GetComponent<jisseki>();
+				jissekiscript.jissekikakuninn();
 			}
 			if (BatoHensei == 1)
 			{
@@ -569,19 +544,19 @@ public partial class menubutton : MonoBehaviour
 			}
 			if (Input.GetMouseButton(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && gatyaD == 0)
 			{
-				base.CancelInvoke("gatyakekka");
+				CancelInvoke("gatyakekka");
 				this.gatyakekka();
 			}
 			else if (Input.GetMouseButtonDown(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && gatyaD == 1)
 			{
 				Dest.efedesu = 1;
-				base.CancelInvoke("gatyakekka2");
+				CancelInvoke("gatyakekka2");
 				this.gatyakekka2();
 			}
 			else if (Input.GetMouseButtonDown(0) && this.gatyaW == 1 && battle.TekiDoro != 26 && gatyaD == 2)
 			{
 				Dest.efedesu = 1;
-				base.CancelInvoke("gatyakekka2");
+				CancelInvoke("gatyakekka2");
 				this.gatyakekka2();
 			}
 			if (osikko.osiko == 1 && this.gatyarenntome == 0)
@@ -935,8 +910,8 @@ public partial class menubutton : MonoBehaviour
 				}
 				this.ZennMesseGo = 1;
 				this.ZennMesseGo2 = 1;
-				base.Invoke("Zennkurimati", 0.5f);
-				base.Invoke("hikari", 0.1f);
+				Invoke("Zennkurimati", 0.5f);
+				Invoke("hikari", 0.1f);
 			}
 			if (suuji.RunkBato == 1)
 			{
