@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public partial class menubutton : MonoBehaviour
 {
@@ -22,7 +23,7 @@ public partial class menubutton : MonoBehaviour
 		{
 			MenuObj[33].GetComponent<RectTransform>().sizeDelta = new Vector2(960f, 1578f);
 		}
-		UnityEngine.UI.Image component;
+		Image ZIcon;
 		for (int i = 1; i <= SaidaiKyara / 6; i++)
 		{
 			for (int j = 1; j <= 6; j++)
@@ -30,9 +31,9 @@ public partial class menubutton : MonoBehaviour
 				zukaid = j + (i - 1) * 6;
 				MenuTxt[18].text = "No." + zukaid;
 				bobj[j] = (GameObject)Resources.Load("Prefabs/Zukakyara");
-				GameObject gameObject = UnityEngine.Object.Instantiate(bobj[j]);
-				gameObject.transform.SetParent(fuuiti5.transform, false);
-				Vector3 position = gameObject.transform.position;
+				GameObject obj = Object.Instantiate(bobj[j]);
+				obj.transform.SetParent(fuuiti5.transform, false);
+				Vector3 position = obj.transform.position;
 				if (iPX == 1)
 				{
 					position.x += (float)(j * 0.741 - 1.84);
@@ -43,57 +44,57 @@ public partial class menubutton : MonoBehaviour
 					position.x += (float)(j * 0.9 - 2.3);
 					position.y += (float)(-i * 1.5 + 5.5);
 				}
-				gameObject.transform.position = position;
-				component = gameObject.GetComponent<UnityEngine.UI.Image>();
+				obj.transform.position = position;
+				ZIcon = obj.GetComponent<Image>();
 				keisann.reakeisann(zukaid);
-				component.sprite = Resources.Load<Sprite>("IconK/" + keisann.rea);
+				ZIcon.sprite = Resources.Load<Sprite>("IconK/" + keisann.rea);
 				if (datakyara.LV[zukaid] == 0)
 				{
-					component.color = new Color(0.2f, 0.2f, 0.2f);
+					ZIcon.color = new Color(0.2f, 0.2f, 0.2f);
 				}
 			}
 			kyarasyuusyuu((i - 1) * 6 + 1, 6);
 			MenuTxt[15].text = syuusyuusuu + " / 6";
-			component = MenuObj[32].GetComponent<UnityEngine.UI.Image>();
-			string text;
+			ZIcon = MenuObj[32].GetComponent<Image>();
+			string reamei;
 			switch (i)
 			{
 			default:
-				text = "reaN";
+				reamei = "reaN";
 				break;
 			case 2:
-				text = "reaN+";
+				reamei = "reaN+";
 				break;
 			case 3:
-				text = "reaR";
+				reamei = "reaR";
 				break;
 			case 4:
-				text = "reaR+";
+				reamei = "reaR+";
 				break;
 			case 5:
-				text = "reaSR";
+				reamei = "reaSR";
 				break;
 			case 6:
-				text = "reaSR+";
+				reamei = "reaSR+";
 				break;
 			case 7:
-				text = "reaSSR";
+				reamei = "reaSSR";
 				break;
 			case 8:
-				text = "reaSSR+";
+				reamei = "reaSSR+";
 				break;
 			case 9:
-				text = "reaUR";
+				reamei = "reaUR";
 				break;
 			case 10:
-				text = "reaUR+";
+				reamei = "reaUR+";
 				break;
 			}
-			component.sprite = Resources.Load<Sprite>("rea/" + text);
+			ZIcon.sprite = Resources.Load<Sprite>("rea/" + reamei);
 			bobj[i] = (GameObject)Resources.Load("Prefabs/ZukannMidasi");
-			GameObject gameObject2 = UnityEngine.Object.Instantiate(bobj[i]);
-			gameObject2.transform.SetParent(fuuiti5.transform, false);
-			Vector3 position2 = gameObject2.transform.position;
+			GameObject midasi = Object.Instantiate(bobj[i]);
+			midasi.transform.SetParent(fuuiti5.transform, false);
+			Vector3 position2 = midasi.transform.position;
 			if (iPX == 1)
 			{
 				position2.y += (float)(-i * 1.235 + 0.55);
@@ -102,7 +103,7 @@ public partial class menubutton : MonoBehaviour
 			{
 				position2.y += (float)(-i * 1.5 + 0.8);
 			}
-			gameObject2.transform.position = position2;
+			midasi.transform.position = position2;
 		}
 	}
 
@@ -119,8 +120,8 @@ public partial class menubutton : MonoBehaviour
 		}
 		else if (menuiti == 2)
 		{
-			int num = (batotagu - 1) * 3;
-			bato[batoNo + num] = 0;
+			int taguiti = (batotagu - 1) * 3;
+			bato[batoNo + taguiti] = 0;
 		}
 		else if (menuiti == 3)
 		{
@@ -237,13 +238,13 @@ public partial class menubutton : MonoBehaviour
 			if (nojya == 99)
 			{
 				nojya = 3;
-				UnityEngine.Debug.Log("のじゃかくにん２");
+				Debug.Log("のじゃかくにん２");
 				battle.TekiDoro = 0;
 			}
 			if (nnojya == 99)
 			{
 				nnojya = 3;
-				UnityEngine.Debug.Log("ねこかくにん２");
+				Debug.Log("ねこかくにん２");
 				battle.TekiDoro = 0;
 			}
 			logowait.AllWait = 0;
@@ -560,34 +561,34 @@ public partial class menubutton : MonoBehaviour
 		{
 			upgurekane[3] = 2000000000;
 		}
-		for (int num4 = 1; num4 <= 3; num4++)
+		for (int i = 1; i <= 3; i++)
 		{
-			if (upgurekane[num4] > 99999999)
+			if (upgurekane[i] > 99999999)
 			{
-				upgure3[num4].text = "<size=27> (価格" + upgurekane[num4].ToString("N0") + ")</size>";
+				upgure3[i].text = "<size=27> (価格" + upgurekane[i].ToString("N0") + ")</size>";
 			}
 			else
 			{
-				upgure3[num4].text = " (価格" + upgurekane[num4].ToString("N0") + ")";
+				upgure3[i].text = " (価格" + upgurekane[i].ToString("N0") + ")";
 			}
 		}
 		suuji.jyousyousettei();
-		for (int num5 = 1; num5 <= 3; num5++)
+		for (int i = 1; i <= 3; i++)
 		{
-			int num6 = upgurekane[num5];
-			int num7 = num6;
-			int num8 = 0;
-			if (num6 >= 100000000)
+			int kane = upgurekane[i];
+			int kakaku = kane;
+			int kakaku2 = 0;
+			if (kane >= 100000000)
 			{
-				num8 = (int)(num6 * 1E-08);
-				num7 = num6 - num8 * 100000000;
+				kakaku2 = (int)(kane * 1E-08);
+				kakaku = kane - kakaku2 * 100000000;
 			}
-			upgurefuka[num5].SetActive(value: true);
-			if (num8 == 0 || suuji.sikinn2 >= num8)
+			upgurefuka[i].SetActive(true);
+			if (kakaku2 == 0 || suuji.sikinn2 >= kakaku2)
 			{
-				if (suuji.sikinn2 > num8 || suuji.sikinn >= num7)
+				if (suuji.sikinn2 > kakaku2 || suuji.sikinn >= kakaku)
 				{
-					upgurefuka[num5].SetActive(value: false);
+					upgurefuka[i].SetActive(false);
 				}
 			}
 		}
@@ -616,16 +617,16 @@ public partial class menubutton : MonoBehaviour
 
 	private void kyouka(int i)
 	{
-		int num = upgurekane[i];
-		int num2 = 0;
-		if (num >= 100000000)
+		int kakaku = upgurekane[i];
+		int kakaku2 = 0;
+		if (kakaku >= 100000000)
 		{
-			num2 = (int)(num * 1E-08);
-			num = num - num2 * 100000000;
+			kakaku2 = (int)(kakaku * 1E-08);
+			kakaku = kakaku - kakaku2 * 100000000;
 		}
-		if (num2 == 0 || suuji.sikinn2 >= num2)
+		if (kakaku2 == 0 || suuji.sikinn2 >= kakaku2)
 		{
-			if (suuji.sikinn2 > num2 || suuji.sikinn >= num)
+			if (suuji.sikinn2 > kakaku2 || suuji.sikinn >= kakaku)
 			{
 				se.toto[13] = 1;
 				suuji.SikinnHeri(upgurekane[i]);
@@ -711,19 +712,19 @@ public partial class menubutton : MonoBehaviour
 		{
 			MenuObj[117].SetActive(true);
 		}
-		UnityEngine.UI.Image component;
+		Image HIcon;
 		for (int i = 1; i <= 3; i++)
 		{
 			MenuObj[10 + i].SetActive(false);
 			MenuObj[19 + i].SetActive(false);
 			MenuObj[22 + i].SetActive(false);
 			PlayerPrefs.SetInt("hakenn" + i, hakenn[i]);
-			component = hakennIcon[i].GetComponent<UnityEngine.UI.Image>();
+			HIcon = hakennIcon[i].GetComponent<Image>();
 			keisann.reakeisann(hakenn[i]);
-			component.sprite = Resources.Load<Sprite>("IconK/" + keisann.rea);
+			HIcon.sprite = Resources.Load<Sprite>("IconK/" + keisann.rea);
 			keisann.reakeisannM(hakenn[i]);
-			component = MenuObj[91 + i].GetComponent<UnityEngine.UI.Image>();
-			component.sprite = Resources.Load<Sprite>("rea/" + keisann.reamaaku);
+			HIcon = MenuObj[91 + i].GetComponent<Image>();
+			HIcon.sprite = Resources.Load<Sprite>("rea/" + keisann.reamaaku);
 			if (datakyara.JYO[hakenn[i]] == 1)
 			{
 				hakennumu[i * 2 - 2].SetActive(false);
@@ -749,17 +750,17 @@ public partial class menubutton : MonoBehaviour
 			}
 			MenuObj[126 + i].SetActive(false);
 			sute[i].text = "ＬＶ:" + datakyara.LV[hakenn[i]] + "\n戦闘:" + datakyara.SE[hakenn[i]] + "\n器用:" + datakyara.KI[hakenn[i]] + "\n消費:" + datakyara.SY[hakenn[i]];
-			int num = 0;
+			int keta = 0;
 			if (datakyara.LV[hakenn[i]] > 0)
 			{
-				num = datakyara.LV[hakenn[i]].ToString(string.Empty).Length;
-				if (num != 1)
+				keta = datakyara.LV[hakenn[i]].ToString().Length;
+				if (keta != 1)
 				{
 					if (datakyara.LV[hakenn[i]] == 99 && datakyara.LV[hakenn[i]] < LvMax)
 					{
 						MenuObj[10 + i].SetActive(true);
 					}
-					else if (num >= 3 && datakyara.LV[hakenn[i]].ToString(string.Empty).Substring(num - 3, 3) == "999" && datakyara.LV[hakenn[i]] < LvMax)
+					else if (keta >= 3 && datakyara.LV[hakenn[i]].ToString().Substring(keta - 3, 3) == "999" && datakyara.LV[hakenn[i]] < LvMax)
 					{
 						MenuObj[10 + i].SetActive(true);
 					}
@@ -778,100 +779,99 @@ public partial class menubutton : MonoBehaviour
 
 	public void hakenntopjyouhou(int j, int k, int i)
 	{
-		double num = 0.0;
-		num = hakennitirann.ComputeSuccessRate(i, j, num);
-		string text = string.Empty;
+		double seikouritu = hakennitirann.ComputeSuccessRate(i, j, 0.0);
+		string jikann = string.Empty;
 		if (j == 39)
 		{
 			if (datakyara.LV[i] >= 999)
 			{
 				if (i <= 6)
 				{
-					text = "4時間";
+					jikann = "4時間";
 				}
 				else if (i <= 12)
 				{
-					text = "5時間";
+					jikann = "5時間";
 				}
 				else if (i <= 18)
 				{
-					text = "6時間";
+					jikann = "6時間";
 				}
 				else if (i <= 24)
 				{
-					text = "7時間";
+					jikann = "7時間";
 				}
 				else if (i <= 30)
 				{
-					text = "8時間";
+					jikann = "8時間";
 				}
 				else if (i <= 36)
 				{
-					text = "10時間";
+					jikann = "10時間";
 				}
 				else if (i <= 42)
 				{
-					text = "14時間";
+					jikann = "14時間";
 				}
 				else if (i <= 48)
 				{
-					text = "20時間";
+					jikann = "20時間";
 				}
 				else if (i <= 54)
 				{
-					text = "24時間";
+					jikann = "24時間";
 				}
 				else if (i <= 60)
 				{
-					text = "30時間";
+					jikann = "30時間";
 				}
 			}
 			else if (i <= 6)
 			{
-				text = "1分";
+				jikann = "1分";
 			}
 			else if (i <= 12)
 			{
-				text = "2分";
+				jikann = "2分";
 			}
 			else if (i <= 18)
 			{
-				text = "5分";
+				jikann = "5分";
 			}
 			else if (i <= 24)
 			{
-				text = "20分";
+				jikann = "20分";
 			}
 			else if (i <= 30)
 			{
-				text = "30分";
+				jikann = "30分";
 			}
 			else if (i <= 36)
 			{
-				text = "1時間";
+				jikann = "1時間";
 			}
 			else if (i <= 42)
 			{
-				text = "5時間";
+				jikann = "5時間";
 			}
 			else if (i <= 48)
 			{
-				text = "7時間";
+				jikann = "7時間";
 			}
 			else if (i <= 54)
 			{
-				text = "10時間";
+				jikann = "10時間";
 			}
 			else if (i <= 60)
 			{
-				text = "14時間";
+				jikann = "14時間";
 			}
 		}
 		else
 		{
-			text = datahakenn.HtimeM[j];
+			jikann = datahakenn.HtimeM[j];
 		}
-		hakennsute[k].text = "●" + datahakenn.Hname[j].Substring(0, 6) + "\n　" + datahakenn.Hname[j].Substring(6) + "\n時間　　" + text + "\n成功率　" + num + "%";
+		hakennsute[k].text = "●" + datahakenn.Hname[j].Substring(0, 6) + "\n　" + datahakenn.Hname[j].Substring(6) + "\n時間　　" + jikann + "\n成功率　" + seikouritu + "%";
 		if (j == 39)
 		{
 			hakennumu[8 + k].SetActive(false);
@@ -944,8 +944,8 @@ public partial class menubutton : MonoBehaviour
 		se.toto[1] = 1;
 		CMgouhi = 0;
 		CMsyurui = 3;
-		Moviepop component = GetComponent<Moviepop>();
-		component.PushAdsense();
+		Moviepop Moviepopscript = GetComponent<Moviepop>();
+		Moviepopscript.PushAdsense();
 	}
 
 	public void CMadokara3()
@@ -962,7 +962,7 @@ public partial class menubutton : MonoBehaviour
 
 	private void CMgo2()
 	{
-		time.nokorimoto[hakennNoCM] = (int)((float)time.nokorimoto[hakennNoCM] - (float)time.nokori[hakennNoCM] * 0.666f);
+		time.nokorimoto[hakennNoCM] = (int)(time.nokorimoto[hakennNoCM] - time.nokori[hakennNoCM] * 0.666f);
 		PlayerPrefs.SetInt("nokorimotoH[" + hakennNoCM + "]", time.nokorimoto[hakennNoCM]);
 		MenuObj[42].SetActive(true);
 		MenuObj[29].SetActive(true);
@@ -1056,36 +1056,36 @@ public partial class menubutton : MonoBehaviour
 	{
 		KouseiH[0].SetActive(false);
 		KouseiH[1].SetActive(true);
-		int num = 1;
+		int kosuu = 1;
 		for (int i = 1 + SentakuKaisya * 10; i <= 9 + SentakuKaisya * 10; i++)
 		{
 			if (datahakenn.Hkuria[i] > 0)
 			{
-				num++;
+				kosuu++;
 			}
 		}
-		if (num > 10)
+		if (kosuu > 10)
 		{
-			num = 10;
+			kosuu = 10;
 		}
-		for (int j = 0; j < num; j++)
+		for (int j = 0; j < kosuu; j++)
 		{
 			hakennitirann.BaseIndexOffset = j + SentakuKaisya * 10;
 			bobj[j] = (GameObject)Resources.Load("Prefabs/ButtonHakennAss");
-			GameObject gameObject = UnityEngine.Object.Instantiate(bobj[j]);
-			gameObject.transform.SetParent(fuuiti3.transform, false);
-			Vector3 position = gameObject.transform.position;
+			GameObject obj = Object.Instantiate(bobj[j]);
+			obj.transform.SetParent(fuuiti3.transform, false);
+			Vector3 position = obj.transform.position;
 			if (iPX == 1)
 			{
-				position.y += (float)((double)j * 1.4);
+				position.y += (float)(j * 1.4);
 			}
 			else
 			{
-				position.y += (float)((double)j * 1.7);
+				position.y += (float)(j * 1.7);
 			}
-			gameObject.transform.position = position;
+			obj.transform.position = position;
 		}
-		KouseiH[3].GetComponent<RectTransform>().sizeDelta = new Vector2(960f, 272 * num + 140);
+		KouseiH[3].GetComponent<RectTransform>().sizeDelta = new Vector2(960f, 272 * kosuu + 140);
 	}
 
 	public void syugyou1()
