@@ -102,15 +102,7 @@ public class time : MonoBehaviour
 		{
 			if (jikann > 0)
 			{
-				labeljikann = string.Concat(new string[]
-				{
-					jikann.ToString(),
-					"時間",
-					funn.ToString("00"),
-					"分",
-					byou.ToString("00"),
-					"秒"
-				});
+				labeljikann = jikann.ToString() + "時間" + funn.ToString("00") + "分" + byou.ToString("00") + "秒";
 			}
 			else
 			{
@@ -340,7 +332,7 @@ public class time : MonoBehaviour
 				time.fusei = 1;
 				this.clickwait = 1;
 				this.clickwait2 = 1;
-				base.Invoke("kurimati", 1.5f);
+				Invoke("kurimati", 1.5f);
 			}
 			this.label0.text = this.now.ToString() + "\n" + PlayerPrefs.GetInt("nowPP", this.now).ToString();
 			PlayerPrefs.SetInt("nowPP", this.now);
@@ -369,14 +361,13 @@ public class time : MonoBehaviour
 		if (menubutton.TyuutoNow == 13) menubutton.TyuutoNow = 14;
 		this.kikannhyouji4.SetActive(false);
 		this.Obj[5].SetActive(false);
-		double hrt = 0.0;
-		hrt = hakennitirann.ComputeSuccessRate(menubutton.hakenn[i], datakyara.HAKE[i], hrt);
+		double hrt = hakennitirann.ComputeSuccessRate(menubutton.hakenn[i], datakyara.HAKE[i], 0.0);
 		menubutton.hakennNo2 = i;
 		this.kikannhyouji.SetActive(true);
 		this.kikannhyouji2.SetActive(false);
 		this.kikannhyouji3.SetActive(false);
 		this.Obj[0].SetActive(false);
-		int num = UnityEngine.Random.Range(1, 100);
+		int rann = UnityEngine.Random.Range(1, 100);
 		if (datakyara.HAKE[i] == 39)
 		{
 			time.hakennkahi = 1;
@@ -390,7 +381,7 @@ public class time : MonoBehaviour
 			datakyara.LvSet(menubutton.hakenn[i]);
 			datakyara.Lvato = datakyara.LV[menubutton.hakenn[i]];
 		}
-		else if (hrt > num)
+		else if (hrt > rann)
 		{
 			time.hakennkahi = 1;
 			se.toto[11] = 1;
@@ -406,7 +397,7 @@ public class time : MonoBehaviour
 			jisseki.hakennzenn++;
 			PlayerPrefs.SetInt("hakennzennPP", jisseki.hakennzenn);
 			suuji.HenndouSikinn(datahakenn.Hsikinn[datakyara.HAKE[i]]);
-			suuji.HenndouMeisei((int)((float)datahakenn.Hsikinn[datakyara.HAKE[i]] * 0.5f));
+			suuji.HenndouMeisei((int)(datahakenn.Hsikinn[datakyara.HAKE[i]] * 0.5f));
 			suuji.HenndouTike(datahakenn.Htike[datakyara.HAKE[i]]);
 			suuji.HenndouEna(datahakenn.Hena[datakyara.HAKE[i]]);
 			suuji.suujisinn = 1;
@@ -414,9 +405,9 @@ public class time : MonoBehaviour
 			datakyara.HkennkuriasuuSave(datakyara.HAKE[i]);
 			if (time.hakennsukitike == 0)
 			{
-				int num2 = datahakenn.Htime[datakyara.HAKE[i]] / 60 / 60 * 8;
-				int num3 = UnityEngine.Random.Range(1, 101);
-				if (num3 < num2)
+				int kakuritu = datahakenn.Htime[datakyara.HAKE[i]] / 60 / 60 * 8;
+				int rann2 = UnityEngine.Random.Range(1, 101);
+				if (rann2 < kakuritu)
 				{
 					menubutton.ZennMesseOpne = 2002;
 					time.hakennsukitike = 1;
@@ -441,7 +432,7 @@ public class time : MonoBehaviour
 		logowait.AllWait = 1;
 		this.clickwait = 1;
 		this.clickwait2 = 1;
-		base.Invoke("kurimati", 0.5f);
+		Invoke("kurimati", 0.5f);
 	}
 
 	private void kurimati()
