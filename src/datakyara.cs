@@ -68,64 +68,64 @@ public class datakyara : MonoBehaviour
 
 	public static void LvSet(int HI)
 	{
-		float num = 1f + (float)(LV[HI] - 1) * 0.1f;
+		float bairitu = 1f + (LV[HI] - 1) * 0.1f;
 		if (HI == 26 && LV[26] >= 2500)
 		{
-			num = 1f + (float)(LV[26] - 1) * 0.4f;
+			bairitu = 1f + (LV[26] - 1) * 0.4f;
 		}
 		else if (HI == 26 && LV[26] >= 2000)
 		{
-			num = 1f + (float)(LV[26] - 1) * 0.3f;
+			bairitu = 1f + (LV[26] - 1) * 0.3f;
 		}
 		else if (HI == 26 && LV[26] >= 1500)
 		{
-			num = 1f + (float)(LV[26] - 1) * 0.2f;
+			bairitu = 1f + (LV[26] - 1) * 0.2f;
 		}
 		else if (HI == 26 && LV[26] >= 1000)
 		{
-			num = 1f + (float)(LV[26] - 1) * 0.15f;
+			bairitu = 1f + (LV[26] - 1) * 0.15f;
 		}
 		else if (HI == 26 && LV[26] < 200)
 		{
 			if (HI == 26 && LV[26] >= 150)
 			{
-				num = 1f + (float)(LV[26] - 1) * 0.08f;
+				bairitu = 1f + (LV[26] - 1) * 0.08f;
 			}
 			else if (HI == 26 && LV[26] >= 100)
 			{
-				num = 1f + (float)(LV[26] - 1) * 0.065f;
+				bairitu = 1f + (LV[26] - 1) * 0.065f;
 			}
 			else
 			{
-				num = 1f + (float)(LV[26] - 1) * 0.05f;
+				bairitu = 1f + (LV[26] - 1) * 0.05f;
 			}
 		}
 		if (HI == 50 && LV[50] < 800)
 		{
 			if (HI == 50 && LV[50] >= 600)
 			{
-				num = 1f + (float)(LV[50] - 1) * 0.08f;
+				bairitu = 1f + (LV[50] - 1) * 0.08f;
 			}
 			else if (HI == 50 && LV[50] >= 400)
 			{
-				num = 1f + (float)(LV[50] - 1) * 0.065f;
+				bairitu = 1f + (LV[50] - 1) * 0.065f;
 			}
 			else if (HI == 50 && LV[50] >= 200)
 			{
-				num = 0.5f + (float)(LV[50] - 1) * 0.05f;
+				bairitu = 0.5f + (LV[50] - 1) * 0.05f;
 			}
 			else if (HI == 50 && LV[50] >= 100)
 			{
-				num = 0.3f + (float)(LV[50] - 1) * 0.03f;
+				bairitu = 0.3f + (LV[50] - 1) * 0.03f;
 			}
 			else
 			{
-				num = 0.1f + (float)(LV[50] - 1) * 0.02f;
+				bairitu = 0.1f + (LV[50] - 1) * 0.02f;
 			}
 		}
-		SE[HI] = (int)((float)QSE[HI] * num);
-		KI[HI] = (int)((float)QKI[HI] * num);
-		SY[HI] = (int)((float)QSY[HI] * num);
+		SE[HI] = (int)(QSE[HI] * bairitu);
+		KI[HI] = (int)(QKI[HI] * bairitu);
+		SY[HI] = (int)(QSY[HI] * bairitu);
 	}
 
 	public static void JLoad(int HI)
@@ -174,123 +174,123 @@ public class datakyara : MonoBehaviour
 
 	public static void HituyouExp(int HI)
 	{
-		int num;
+		int keisuu;
 		if (LV[HI] >= 3000)
 		{
-			num = 220;
+			keisuu = 220;
 		}
 		else if (LV[HI] >= 2800)
 		{
-			num = 220;
+			keisuu = 220;
 		}
 		else if (LV[HI] >= 2600)
 		{
-			num = 200;
+			keisuu = 200;
 		}
 		else if (LV[HI] >= 2500)
 		{
-			num = 170;
+			keisuu = 170;
 		}
 		else if (LV[HI] >= 2400)
 		{
-			num = 120;
+			keisuu = 120;
 		}
 		else if (LV[HI] >= 2300)
 		{
-			num = 100;
+			keisuu = 100;
 		}
 		else if (LV[HI] >= 2200)
 		{
-			num = 80;
+			keisuu = 80;
 		}
 		else if (LV[HI] >= 2100)
 		{
-			num = 60;
+			keisuu = 60;
 		}
 		else if (LV[HI] >= 2000)
 		{
-			num = 50;
+			keisuu = 50;
 		}
 		else if (LV[HI] >= 1900)
 		{
-			num = 40;
+			keisuu = 40;
 		}
 		else if (LV[HI] >= 1800)
 		{
-			num = 30;
+			keisuu = 30;
 		}
 		else if (LV[HI] >= 1700)
 		{
-			num = 20;
+			keisuu = 20;
 		}
 		else if (LV[HI] >= 1600)
 		{
-			num = 15;
+			keisuu = 15;
 		}
 		else if (LV[HI] >= 1500)
 		{
-			num = 10;
+			keisuu = 10;
 		}
 		else if (LV[HI] >= 1400)
 		{
-			num = 7;
+			keisuu = 7;
 		}
 		else if (LV[HI] >= 1200)
 		{
-			num = 5;
+			keisuu = 5;
 		}
 		else if (LV[HI] >= 1000)
 		{
-			num = 3;
+			keisuu = 3;
 		}
 		else if (LV[HI] >= 900)
 		{
-			num = 2;
+			keisuu = 2;
 		}
 		else
 		{
-			num = 1;
+			keisuu = 1;
 		}
 		if (HI == 26)
 		{
 			if (LV[HI] >= 3000)
 			{
-				num = 50;
+				keisuu = 50;
 			}
 			else if (LV[HI] >= 2800)
 			{
-				num = 50;
+				keisuu = 50;
 			}
 			else if (LV[HI] >= 2600)
 			{
-				num = 30;
+				keisuu = 30;
 			}
 			else if (LV[HI] >= 2400)
 			{
-				num = 20;
+				keisuu = 20;
 			}
 			else if (LV[HI] >= 2200)
 			{
-				num = 10;
+				keisuu = 10;
 			}
 			else if (LV[HI] >= 2000)
 			{
-				num = 5;
+				keisuu = 5;
 			}
 			else if (LV[HI] >= 1500)
 			{
-				num = 3;
+				keisuu = 3;
 			}
 			else if (LV[HI] >= 1000)
 			{
-				num = 2;
+				keisuu = 2;
 			}
 			else
 			{
-				num = 1;
+				keisuu = 1;
 			}
 		}
-		hituExp = (LV[HI] * LV[HI] + 10) * num;
+		hituExp = (LV[HI] * LV[HI] + 10) * keisuu;
 	}
 
 	public static void Expkeisann(int HI, int HI2)
@@ -299,12 +299,12 @@ public class datakyara : MonoBehaviour
 		Lvato = LV[HI];
 		if (LV[HI] != 99 && LV[HI] != 999 && LV[HI] != 1999 && LV[HI] != 2999)
 		{
-			long num = EXP[HI] + HI2;
-			if (num < 0)
+			long goukei = EXP[HI] + HI2;
+			if (goukei < 0)
 			{
 				EXP[HI] = 2000000000;
 			}
-			else if (num > 2000000000)
+			else if (goukei > 2000000000)
 			{
 				EXP[HI] = 2000000000;
 			}
@@ -347,402 +347,402 @@ public class datakyara : MonoBehaviour
 				NAME[i] = "No Data";
 			}
 		}
-		int num = 1;
-		NAME[num] = "クロちゃん";
-		QSE[num] = 7;
-		QKI[num] = 6;
-		QSY[num] = 1;
-		num = 2;
-		NAME[num] = "火グマ";
-		QSE[num] = 10;
-		QKI[num] = 2;
-		QSY[num] = 3;
-		num = 3;
-		NAME[num] = "シロちゃん";
-		QSE[num] = 6;
-		QKI[num] = 7;
-		QSY[num] = 1;
-		num = 4;
-		NAME[num] = "イルカライダー";
-		QSE[num] = 8;
-		QKI[num] = 9;
-		QSY[num] = 2;
-		num = 5;
-		NAME[num] = "ぱんだこぞう";
-		QSE[num] = 6;
-		QKI[num] = 10;
-		QSY[num] = 1;
-		num = 6;
-		NAME[num] = "ウリのすけ";
-		QSE[num] = 7;
-		QKI[num] = 8;
-		QSY[num] = 1;
-		num = 7;
-		NAME[num] = "ウサギガール";
-		QSE[num] = 12;
-		QKI[num] = 8;
-		QSY[num] = 5;
-		num = 8;
-		NAME[num] = "オニジェット";
-		QSE[num] = 15;
-		QKI[num] = 3;
-		QSY[num] = 8;
-		num = 9;
-		NAME[num] = "泣き虫エルフ";
-		QSE[num] = 8;
-		QKI[num] = 14;
-		QSY[num] = 4;
-		num = 10;
-		NAME[num] = "ぷっつんプリン";
-		QSE[num] = 14;
-		QKI[num] = 10;
-		QSY[num] = 7;
-		num = 11;
-		NAME[num] = "丸出しちゃん";
-		QSE[num] = 10;
-		QKI[num] = 10;
-		QSY[num] = 3;
-		num = 12;
-		NAME[num] = "けものシーフ";
-		QSE[num] = 7;
-		QKI[num] = 16;
-		QSY[num] = 4;
-		num = 13;
-		NAME[num] = "デスアーム";
-		QSE[num] = 15;
-		QKI[num] = 8;
-		QSY[num] = 13;
-		Skil1[num] = "狂戦士";
-		Skil2[num] = "攻撃が必ずクリティカルになるが、敵からの攻撃も必ずクリティカルになる。";
-		num = 14;
-		NAME[num] = "ネコ将軍";
-		QSE[num] = 20;
-		QKI[num] = 14;
-		QSY[num] = 7;
-		Skil1[num] = "正面突貫";
-		Skil2[num] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
-		num = 15;
-		NAME[num] = "ウラメイシ";
-		QSE[num] = 16;
-		QKI[num] = 19;
-		QSY[num] = 7;
-		Skil1[num] = "弱点克服";
-		Skil2[num] = "弱点属性の攻撃を受けても通常ダメージになる";
-		num = 16;
-		NAME[num] = "アラシャーク";
-		QSE[num] = 12;
-		QKI[num] = 15;
-		QSY[num] = 22;
-		Skil1[num] = "水属性強化";
-		Skil2[num] = "チームの水属性モンスターの攻撃力を1.2倍にする";
-		num = 17;
-		NAME[num] = "ドワッフー";
-		QSE[num] = 14;
-		QKI[num] = 20;
-		QSY[num] = 8;
-		Skil1[num] = "正面引き付け";
-		Skil2[num] = "正面の敵から必ず攻撃のターゲットにされる。";
-		num = 18;
-		NAME[num] = "まものマスター";
-		QSE[num] = 15;
-		QKI[num] = 15;
-		QSY[num] = 9;
-		Skil1[num] = "まものフレンズ";
-		Skil2[num] = "戦闘後ランダムでＮ＋以下の敵モンスターをドロップする。連戦時はガチャチケ+10%";
-		num = 19;
-		NAME[num] = "ハピハーピー";
-		QSE[num] = 20;
-		QKI[num] = 25;
-		QSY[num] = 17;
-		Skil1[num] = "クリティカル支援";
-		Skil2[num] = "右隣の味方のクリティカル率を100％にする。";
-		num = 20;
-		NAME[num] = "炎を燃やす炎";
-		QSE[num] = 29;
-		QKI[num] = 19;
-		QSY[num] = 18;
-		Skil1[num] = "同族キラー";
-		Skil2[num] = "同属性相手でも弱点扱いでダメージを与える。";
-		num = 21;
-		NAME[num] = "ボンファイター";
-		QSE[num] = 24;
-		QKI[num] = 26;
-		QSY[num] = 15;
-		Skil1[num] = "弱点克服";
-		Skil2[num] = "弱点属性の攻撃を受けても通常ダメージになる";
-		num = 22;
-		NAME[num] = "雪の子";
-		QSE[num] = 27;
-		QKI[num] = 24;
-		QSY[num] = 17;
-		Skil1[num] = "正面引き付け";
-		Skil2[num] = "正面の敵から必ず攻撃のターゲットにされる。";
-		num = 23;
-		NAME[num] = "パンダムスメ";
-		QSE[num] = 25;
-		QKI[num] = 23;
-		QSY[num] = 12;
-		Skil1[num] = "正面突貫";
-		Skil2[num] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
-		num = 24;
-		NAME[num] = "モフパーリー";
-		QSE[num] = 23;
-		QKI[num] = 29;
-		QSY[num] = 25;
-		Skil1[num] = "木属性強化";
-		Skil2[num] = "チームの木属性モンスターの攻撃力を1.2倍にする";
-		num = 25;
-		NAME[num] = "爆裂ハンド";
-		QSE[num] = 32;
-		QKI[num] = 32;
-		QSY[num] = 51;
-		Skil1[num] = "火属性強化";
-		Skil2[num] = "チームの火属性モンスターの攻撃力を1.2倍にする";
-		num = 26;
-		NAME[num] = "のじゃおじ";
-		QSE[num] = 30;
-		QKI[num] = 39;
-		QSY[num] = 135;
-		Skil1[num] = "世知辛いのじゃー";
-		Skil2[num] = "味方全員のクリティカル率を\n100％にする";
-		num = 27;
-		NAME[num] = "アゲポニー";
-		QSE[num] = 30;
-		QKI[num] = 34;
-		QSY[num] = 38;
-		Skil1[num] = "狂戦士";
-		Skil2[num] = "攻撃が必ずクリティカルになるが、敵からの攻撃も必ずクリティカルになる。";
-		num = 28;
-		NAME[num] = "きゅうり狂";
-		QSE[num] = 39;
-		QKI[num] = 37;
-		QSY[num] = 32;
-		Skil1[num] = "弱点克服";
-		Skil2[num] = "弱点属性の攻撃を受けても通常ダメージになる";
-		num = 29;
-		NAME[num] = "ハートブレイク";
-		QSE[num] = 37;
-		QKI[num] = 35;
-		QSY[num] = 30;
-		Skil1[num] = "同族キラー";
-		Skil2[num] = "同属性相手でも弱点扱いでダメージを与える。";
-		num = 30;
-		NAME[num] = "カキガキ";
-		QSE[num] = 32;
-		QKI[num] = 41;
-		QSY[num] = 34;
-		Skil1[num] = "まものフレンズ改";
-		Skil2[num] = "戦闘後ランダムでＲ＋以下の敵モンスターをドロップする。連戦時はガチャチケ+10%";
-		num = 31;
-		NAME[num] = "デスサンタ";
-		QSE[num] = 58;
-		QKI[num] = 32;
-		QSY[num] = 83;
-		Skil1[num] = "狂戦士";
-		Skil2[num] = "攻撃が必ずクリティカルになるが、敵からの攻撃も必ずクリティカルになる。";
-		num = 32;
-		NAME[num] = "サっちゃん";
-		QSE[num] = 52;
-		QKI[num] = 59;
-		QSY[num] = 62;
-		Skil1[num] = "正面引き付け";
-		Skil2[num] = "正面の敵から必ず攻撃のターゲットにされる。";
-		num = 33;
-		NAME[num] = "ワンダーギャル";
-		QSE[num] = 32;
-		QKI[num] = 56;
-		QSY[num] = 158;
-		Skil1[num] = "戦闘激化・水";
-		Skil2[num] = "チームの水属性モンスターの攻撃力を1.5倍にする";
-		num = 34;
-		NAME[num] = "マエガニ";
-		QSE[num] = 61;
-		QKI[num] = 51;
-		QSY[num] = 63;
-		Skil1[num] = "正面突貫";
-		Skil2[num] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
-		num = 35;
-		NAME[num] = "コトネ・モク";
-		QSE[num] = 49;
-		QKI[num] = 62;
-		QSY[num] = 59;
-		Skil1[num] = "クリティカル支援";
-		Skil2[num] = "右隣の味方のクリティカル率を100％にする。";
-		num = 36;
-		NAME[num] = "イニシエドール";
-		QSE[num] = 56;
-		QKI[num] = 54;
-		QSY[num] = 65;
-		Skil1[num] = "弱点克服";
-		Skil2[num] = "弱点属性の攻撃を受けても通常ダメージになる";
-		num = 37;
-		NAME[num] = "ヘビーサー";
-		QSE[num] = 78;
-		QKI[num] = 83;
-		QSY[num] = 135;
-		Skil1[num] = "クリティカル支援";
-		Skil2[num] = "右隣の味方のクリティカル率を100％にする。";
-		num = 38;
-		NAME[num] = "カメスレイヤー";
-		QSE[num] = 96;
-		QKI[num] = 68;
-		QSY[num] = 148;
-		Skil1[num] = "正面突貫";
-		Skil2[num] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
-		num = 39;
-		NAME[num] = "ハイカライカ";
-		QSE[num] = 84;
-		QKI[num] = 85;
-		QSY[num] = 129;
-		Skil1[num] = "正面引き付け";
-		Skil2[num] = "正面の敵から必ず攻撃のターゲットにされる。";
-		num = 40;
-		NAME[num] = "シーキング";
-		QSE[num] = 71;
-		QKI[num] = 92;
-		QSY[num] = 120;
-		Skil1[num] = "真・まものフレンズ改";
-		Skil2[num] = "戦闘後ランダムでＳＲ＋以下の敵モンスターをドロップする。連戦時はガチャチケ+10%";
-		num = 41;
-		NAME[num] = "テングガール";
-		QSE[num] = 47;
-		QKI[num] = 94;
-		QSY[num] = 350;
-		Skil1[num] = "戦闘激化・木";
-		Skil2[num] = "チームの木属性モンスターの攻撃力を1.5倍にする";
-		num = 42;
-		NAME[num] = "ドラハーフ";
-		QSE[num] = 91;
-		QKI[num] = 79;
-		QSY[num] = 115;
-		Skil1[num] = "弱点克服";
-		Skil2[num] = "弱点属性の攻撃を受けても通常ダメージになる";
-		num = 43;
-		NAME[num] = "ヒミコ";
-		QSE[num] = 75;
-		QKI[num] = 117;
-		QSY[num] = 1021;
-		Skil1[num] = "戦闘激化・火";
-		Skil2[num] = "チームの火属性モンスターの攻撃力を1.5倍にする";
-		num = 44;
-		NAME[num] = "ドンドラゴン";
-		QSE[num] = 145;
-		QKI[num] = 87;
-		QSY[num] = 568;
-		Skil1[num] = "弱点克服";
-		Skil2[num] = "弱点属性の攻撃を受けても通常ダメージになる";
-		num = 45;
-		NAME[num] = "スノークイーン";
-		QSE[num] = 124;
-		QKI[num] = 123;
-		QSY[num] = 512;
-		Skil1[num] = "同族キラー";
-		Skil2[num] = "同属性相手でも弱点扱いでダメージを与える。";
-		num = 46;
-		NAME[num] = "ヘッドブレイク";
-		QSE[num] = 118;
-		QKI[num] = 148;
-		QSY[num] = 404;
-		Skil1[num] = "正面引き付け";
-		Skil2[num] = "正面の敵から必ず攻撃のターゲットにされる。";
-		num = 47;
-		NAME[num] = "邪王クロコ";
-		QSE[num] = 124;
-		QKI[num] = 108;
-		QSY[num] = 512;
-		Skil1[num] = "狂戦士";
-		Skil2[num] = "攻撃が必ずクリティカルになるが、敵からの攻撃も必ずクリティカルになる。";
-		num = 48;
-		NAME[num] = "天真シロナ";
-		QSE[num] = 129;
-		QKI[num] = 134;
-		QSY[num] = 368;
-		Skil1[num] = "正面突貫";
-		Skil2[num] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
-		num = 49;
-		NAME[num] = "ウルフサクライ";
-		QSE[num] = 195;
-		QKI[num] = 157;
-		QSY[num] = 1176;
-		Skil1[num] = "オールキラー";
-		Skil2[num] = "相手の属性に関係なく、弱点扱いでダメージを与える。";
-		num = 50;
-		NAME[num] = "ねこま";
-		QSE[num] = 175;
-		QKI[num] = 167;
-		QSY[num] = 1709;
-		Skil1[num] = "強キャラだにゃ～♪";
-		Skil2[num] = "敵全員のクリティカル率が０％になる。";
-		num = 51;
-		NAME[num] = "アオイアオコ";
-		QSE[num] = 214;
-		QKI[num] = 183;
-		QSY[num] = 957;
-		Skil1[num] = "正面強打";
-		Skil2[num] = "必ず正面の敵を攻撃し、必ずクリティカルが発生する。";
-		num = 52;
-		NAME[num] = "ハジケバブリー";
-		QSE[num] = 178;
-		QKI[num] = 178;
-		QSY[num] = 1905;
-		Skil1[num] = "３色強化";
-		Skil2[num] = "チーム内に火、水、木の３属性がそろった時に限り、全員の攻撃力を1.2倍にする。";
-		num = 53;
-		NAME[num] = "覇者のモリ";
-		QSE[num] = 184;
-		QKI[num] = 228;
-		QSY[num] = 929;
-		Skil1[num] = "正面誘導";
-		Skil2[num] = "相手チーム全員の攻撃ターゲットを正面に固定する。";
-		num = 54;
-		NAME[num] = "ビックリBOX";
-		QSE[num] = 245;
-		QKI[num] = 124;
-		QSY[num] = 1226;
-		Skil1[num] = "全属性軽減";
-		Skil2[num] = "相手からの攻撃を全て有利属性と見なして軽減する。";
-		num = 55;
-		NAME[num] = "ナイスナース";
-		QSE[num] = 265;
-		QKI[num] = 280;
-		QSY[num] = 2250;
-		Skil1[num] = "正面強打";
-		Skil2[num] = "必ず正面の敵を攻撃し、必ずクリティカルが発生する。";
-		num = 56;
-		NAME[num] = "ウルトラサマー";
-		QSE[num] = 295;
-		QKI[num] = 255;
-		QSY[num] = 1840;
-		Skil1[num] = "正面誘導";
-		Skil2[num] = "相手チーム全員の攻撃ターゲットを正面に固定する。";
-		num = 57;
-		NAME[num] = "キュウちゃん";
-		QSE[num] = 260;
-		QKI[num] = 300;
-		QSY[num] = 1824;
-		Skil1[num] = "全属性軽減";
-		Skil2[num] = "相手からの攻撃を全て有利属性と見なして軽減する。";
-		num = 58;
-		NAME[num] = "創生のキラ";
-		QSE[num] = 265;
-		QKI[num] = 280;
-		QSY[num] = 2830;
-		Skil1[num] = "３色激化";
-		Skil2[num] = "チーム内に火、水、木の３属性がそろった時に限り、全員の攻撃力を1.5倍にする。";
-		num = 59;
-		NAME[num] = "カボカーニバル";
-		QSE[num] = 260;
-		QKI[num] = 290;
-		QSY[num] = 935;
-		Skil1[num] = "激・まものフレンズ改二";
-		Skil2[num] = "戦闘後ランダムでＳＳＲ＋以下の敵モンスターをドロップ。連戦時はガチャチケ+10%";
-		num = 60;
-		NAME[num] = "破滅のファラ";
-		QSE[num] = 300;
-		QKI[num] = 204;
-		QSY[num] = 2108;
-		Skil1[num] = "オールキラー";
-		Skil2[num] = "相手の属性に関係なく、弱点扱いでダメージを与える。";
+		int number = 1;
+		NAME[number] = "クロちゃん";
+		QSE[number] = 7;
+		QKI[number] = 6;
+		QSY[number] = 1;
+		number = 2;
+		NAME[number] = "火グマ";
+		QSE[number] = 10;
+		QKI[number] = 2;
+		QSY[number] = 3;
+		number = 3;
+		NAME[number] = "シロちゃん";
+		QSE[number] = 6;
+		QKI[number] = 7;
+		QSY[number] = 1;
+		number = 4;
+		NAME[number] = "イルカライダー";
+		QSE[number] = 8;
+		QKI[number] = 9;
+		QSY[number] = 2;
+		number = 5;
+		NAME[number] = "ぱんだこぞう";
+		QSE[number] = 6;
+		QKI[number] = 10;
+		QSY[number] = 1;
+		number = 6;
+		NAME[number] = "ウリのすけ";
+		QSE[number] = 7;
+		QKI[number] = 8;
+		QSY[number] = 1;
+		number = 7;
+		NAME[number] = "ウサギガール";
+		QSE[number] = 12;
+		QKI[number] = 8;
+		QSY[number] = 5;
+		number = 8;
+		NAME[number] = "オニジェット";
+		QSE[number] = 15;
+		QKI[number] = 3;
+		QSY[number] = 8;
+		number = 9;
+		NAME[number] = "泣き虫エルフ";
+		QSE[number] = 8;
+		QKI[number] = 14;
+		QSY[number] = 4;
+		number = 10;
+		NAME[number] = "ぷっつんプリン";
+		QSE[number] = 14;
+		QKI[number] = 10;
+		QSY[number] = 7;
+		number = 11;
+		NAME[number] = "丸出しちゃん";
+		QSE[number] = 10;
+		QKI[number] = 10;
+		QSY[number] = 3;
+		number = 12;
+		NAME[number] = "けものシーフ";
+		QSE[number] = 7;
+		QKI[number] = 16;
+		QSY[number] = 4;
+		number = 13;
+		NAME[number] = "デスアーム";
+		QSE[number] = 15;
+		QKI[number] = 8;
+		QSY[number] = 13;
+		Skil1[number] = "狂戦士";
+		Skil2[number] = "攻撃が必ずクリティカルになるが、敵からの攻撃も必ずクリティカルになる。";
+		number = 14;
+		NAME[number] = "ネコ将軍";
+		QSE[number] = 20;
+		QKI[number] = 14;
+		QSY[number] = 7;
+		Skil1[number] = "正面突貫";
+		Skil2[number] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
+		number = 15;
+		NAME[number] = "ウラメイシ";
+		QSE[number] = 16;
+		QKI[number] = 19;
+		QSY[number] = 7;
+		Skil1[number] = "弱点克服";
+		Skil2[number] = "弱点属性の攻撃を受けても通常ダメージになる";
+		number = 16;
+		NAME[number] = "アラシャーク";
+		QSE[number] = 12;
+		QKI[number] = 15;
+		QSY[number] = 22;
+		Skil1[number] = "水属性強化";
+		Skil2[number] = "チームの水属性モンスターの攻撃力を1.2倍にする";
+		number = 17;
+		NAME[number] = "ドワッフー";
+		QSE[number] = 14;
+		QKI[number] = 20;
+		QSY[number] = 8;
+		Skil1[number] = "正面引き付け";
+		Skil2[number] = "正面の敵から必ず攻撃のターゲットにされる。";
+		number = 18;
+		NAME[number] = "まものマスター";
+		QSE[number] = 15;
+		QKI[number] = 15;
+		QSY[number] = 9;
+		Skil1[number] = "まものフレンズ";
+		Skil2[number] = "戦闘後ランダムでＮ＋以下の敵モンスターをドロップする。連戦時はガチャチケ+10%";
+		number = 19;
+		NAME[number] = "ハピハーピー";
+		QSE[number] = 20;
+		QKI[number] = 25;
+		QSY[number] = 17;
+		Skil1[number] = "クリティカル支援";
+		Skil2[number] = "右隣の味方のクリティカル率を100％にする。";
+		number = 20;
+		NAME[number] = "炎を燃やす炎";
+		QSE[number] = 29;
+		QKI[number] = 19;
+		QSY[number] = 18;
+		Skil1[number] = "同族キラー";
+		Skil2[number] = "同属性相手でも弱点扱いでダメージを与える。";
+		number = 21;
+		NAME[number] = "ボンファイター";
+		QSE[number] = 24;
+		QKI[number] = 26;
+		QSY[number] = 15;
+		Skil1[number] = "弱点克服";
+		Skil2[number] = "弱点属性の攻撃を受けても通常ダメージになる";
+		number = 22;
+		NAME[number] = "雪の子";
+		QSE[number] = 27;
+		QKI[number] = 24;
+		QSY[number] = 17;
+		Skil1[number] = "正面引き付け";
+		Skil2[number] = "正面の敵から必ず攻撃のターゲットにされる。";
+		number = 23;
+		NAME[number] = "パンダムスメ";
+		QSE[number] = 25;
+		QKI[number] = 23;
+		QSY[number] = 12;
+		Skil1[number] = "正面突貫";
+		Skil2[number] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
+		number = 24;
+		NAME[number] = "モフパーリー";
+		QSE[number] = 23;
+		QKI[number] = 29;
+		QSY[number] = 25;
+		Skil1[number] = "木属性強化";
+		Skil2[number] = "チームの木属性モンスターの攻撃力を1.2倍にする";
+		number = 25;
+		NAME[number] = "爆裂ハンド";
+		QSE[number] = 32;
+		QKI[number] = 32;
+		QSY[number] = 51;
+		Skil1[number] = "火属性強化";
+		Skil2[number] = "チームの火属性モンスターの攻撃力を1.2倍にする";
+		number = 26;
+		NAME[number] = "のじゃおじ";
+		QSE[number] = 30;
+		QKI[number] = 39;
+		QSY[number] = 135;
+		Skil1[number] = "世知辛いのじゃー";
+		Skil2[number] = "味方全員のクリティカル率を\n100％にする";
+		number = 27;
+		NAME[number] = "アゲポニー";
+		QSE[number] = 30;
+		QKI[number] = 34;
+		QSY[number] = 38;
+		Skil1[number] = "狂戦士";
+		Skil2[number] = "攻撃が必ずクリティカルになるが、敵からの攻撃も必ずクリティカルになる。";
+		number = 28;
+		NAME[number] = "きゅうり狂";
+		QSE[number] = 39;
+		QKI[number] = 37;
+		QSY[number] = 32;
+		Skil1[number] = "弱点克服";
+		Skil2[number] = "弱点属性の攻撃を受けても通常ダメージになる";
+		number = 29;
+		NAME[number] = "ハートブレイク";
+		QSE[number] = 37;
+		QKI[number] = 35;
+		QSY[number] = 30;
+		Skil1[number] = "同族キラー";
+		Skil2[number] = "同属性相手でも弱点扱いでダメージを与える。";
+		number = 30;
+		NAME[number] = "カキガキ";
+		QSE[number] = 32;
+		QKI[number] = 41;
+		QSY[number] = 34;
+		Skil1[number] = "まものフレンズ改";
+		Skil2[number] = "戦闘後ランダムでＲ＋以下の敵モンスターをドロップする。連戦時はガチャチケ+10%";
+		number = 31;
+		NAME[number] = "デスサンタ";
+		QSE[number] = 58;
+		QKI[number] = 32;
+		QSY[number] = 83;
+		Skil1[number] = "狂戦士";
+		Skil2[number] = "攻撃が必ずクリティカルになるが、敵からの攻撃も必ずクリティカルになる。";
+		number = 32;
+		NAME[number] = "サっちゃん";
+		QSE[number] = 52;
+		QKI[number] = 59;
+		QSY[number] = 62;
+		Skil1[number] = "正面引き付け";
+		Skil2[number] = "正面の敵から必ず攻撃のターゲットにされる。";
+		number = 33;
+		NAME[number] = "ワンダーギャル";
+		QSE[number] = 32;
+		QKI[number] = 56;
+		QSY[number] = 158;
+		Skil1[number] = "戦闘激化・水";
+		Skil2[number] = "チームの水属性モンスターの攻撃力を1.5倍にする";
+		number = 34;
+		NAME[number] = "マエガニ";
+		QSE[number] = 61;
+		QKI[number] = 51;
+		QSY[number] = 63;
+		Skil1[number] = "正面突貫";
+		Skil2[number] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
+		number = 35;
+		NAME[number] = "コトネ・モク";
+		QSE[number] = 49;
+		QKI[number] = 62;
+		QSY[number] = 59;
+		Skil1[number] = "クリティカル支援";
+		Skil2[number] = "右隣の味方のクリティカル率を100％にする。";
+		number = 36;
+		NAME[number] = "イニシエドール";
+		QSE[number] = 56;
+		QKI[number] = 54;
+		QSY[number] = 65;
+		Skil1[number] = "弱点克服";
+		Skil2[number] = "弱点属性の攻撃を受けても通常ダメージになる";
+		number = 37;
+		NAME[number] = "ヘビーサー";
+		QSE[number] = 78;
+		QKI[number] = 83;
+		QSY[number] = 135;
+		Skil1[number] = "クリティカル支援";
+		Skil2[number] = "右隣の味方のクリティカル率を100％にする。";
+		number = 38;
+		NAME[number] = "カメスレイヤー";
+		QSE[number] = 96;
+		QKI[number] = 68;
+		QSY[number] = 148;
+		Skil1[number] = "正面突貫";
+		Skil2[number] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
+		number = 39;
+		NAME[number] = "ハイカライカ";
+		QSE[number] = 84;
+		QKI[number] = 85;
+		QSY[number] = 129;
+		Skil1[number] = "正面引き付け";
+		Skil2[number] = "正面の敵から必ず攻撃のターゲットにされる。";
+		number = 40;
+		NAME[number] = "シーキング";
+		QSE[number] = 71;
+		QKI[number] = 92;
+		QSY[number] = 120;
+		Skil1[number] = "真・まものフレンズ改";
+		Skil2[number] = "戦闘後ランダムでＳＲ＋以下の敵モンスターをドロップする。連戦時はガチャチケ+10%";
+		number = 41;
+		NAME[number] = "テングガール";
+		QSE[number] = 47;
+		QKI[number] = 94;
+		QSY[number] = 350;
+		Skil1[number] = "戦闘激化・木";
+		Skil2[number] = "チームの木属性モンスターの攻撃力を1.5倍にする";
+		number = 42;
+		NAME[number] = "ドラハーフ";
+		QSE[number] = 91;
+		QKI[number] = 79;
+		QSY[number] = 115;
+		Skil1[number] = "弱点克服";
+		Skil2[number] = "弱点属性の攻撃を受けても通常ダメージになる";
+		number = 43;
+		NAME[number] = "ヒミコ";
+		QSE[number] = 75;
+		QKI[number] = 117;
+		QSY[number] = 1021;
+		Skil1[number] = "戦闘激化・火";
+		Skil2[number] = "チームの火属性モンスターの攻撃力を1.5倍にする";
+		number = 44;
+		NAME[number] = "ドンドラゴン";
+		QSE[number] = 145;
+		QKI[number] = 87;
+		QSY[number] = 568;
+		Skil1[number] = "弱点克服";
+		Skil2[number] = "弱点属性の攻撃を受けても通常ダメージになる";
+		number = 45;
+		NAME[number] = "スノークイーン";
+		QSE[number] = 124;
+		QKI[number] = 123;
+		QSY[number] = 512;
+		Skil1[number] = "同族キラー";
+		Skil2[number] = "同属性相手でも弱点扱いでダメージを与える。";
+		number = 46;
+		NAME[number] = "ヘッドブレイク";
+		QSE[number] = 118;
+		QKI[number] = 148;
+		QSY[number] = 404;
+		Skil1[number] = "正面引き付け";
+		Skil2[number] = "正面の敵から必ず攻撃のターゲットにされる。";
+		number = 47;
+		NAME[number] = "邪王クロコ";
+		QSE[number] = 124;
+		QKI[number] = 108;
+		QSY[number] = 512;
+		Skil1[number] = "狂戦士";
+		Skil2[number] = "攻撃が必ずクリティカルになるが、敵からの攻撃も必ずクリティカルになる。";
+		number = 48;
+		NAME[number] = "天真シロナ";
+		QSE[number] = 129;
+		QKI[number] = 134;
+		QSY[number] = 368;
+		Skil1[number] = "正面突貫";
+		Skil2[number] = "必ず正面の敵を攻撃する。正面に敵がいない場合は右隣りを攻撃する。";
+		number = 49;
+		NAME[number] = "ウルフサクライ";
+		QSE[number] = 195;
+		QKI[number] = 157;
+		QSY[number] = 1176;
+		Skil1[number] = "オールキラー";
+		Skil2[number] = "相手の属性に関係なく、弱点扱いでダメージを与える。";
+		number = 50;
+		NAME[number] = "ねこま";
+		QSE[number] = 175;
+		QKI[number] = 167;
+		QSY[number] = 1709;
+		Skil1[number] = "強キャラだにゃ～♪";
+		Skil2[number] = "敵全員のクリティカル率が０％になる。";
+		number = 51;
+		NAME[number] = "アオイアオコ";
+		QSE[number] = 214;
+		QKI[number] = 183;
+		QSY[number] = 957;
+		Skil1[number] = "正面強打";
+		Skil2[number] = "必ず正面の敵を攻撃し、必ずクリティカルが発生する。";
+		number = 52;
+		NAME[number] = "ハジケバブリー";
+		QSE[number] = 178;
+		QKI[number] = 178;
+		QSY[number] = 1905;
+		Skil1[number] = "３色強化";
+		Skil2[number] = "チーム内に火、水、木の３属性がそろった時に限り、全員の攻撃力を1.2倍にする。";
+		number = 53;
+		NAME[number] = "覇者のモリ";
+		QSE[number] = 184;
+		QKI[number] = 228;
+		QSY[number] = 929;
+		Skil1[number] = "正面誘導";
+		Skil2[number] = "相手チーム全員の攻撃ターゲットを正面に固定する。";
+		number = 54;
+		NAME[number] = "ビックリBOX";
+		QSE[number] = 245;
+		QKI[number] = 124;
+		QSY[number] = 1226;
+		Skil1[number] = "全属性軽減";
+		Skil2[number] = "相手からの攻撃を全て有利属性と見なして軽減する。";
+		number = 55;
+		NAME[number] = "ナイスナース";
+		QSE[number] = 265;
+		QKI[number] = 280;
+		QSY[number] = 2250;
+		Skil1[number] = "正面強打";
+		Skil2[number] = "必ず正面の敵を攻撃し、必ずクリティカルが発生する。";
+		number = 56;
+		NAME[number] = "ウルトラサマー";
+		QSE[number] = 295;
+		QKI[number] = 255;
+		QSY[number] = 1840;
+		Skil1[number] = "正面誘導";
+		Skil2[number] = "相手チーム全員の攻撃ターゲットを正面に固定する。";
+		number = 57;
+		NAME[number] = "キュウちゃん";
+		QSE[number] = 260;
+		QKI[number] = 300;
+		QSY[number] = 1824;
+		Skil1[number] = "全属性軽減";
+		Skil2[number] = "相手からの攻撃を全て有利属性と見なして軽減する。";
+		number = 58;
+		NAME[number] = "創生のキラ";
+		QSE[number] = 265;
+		QKI[number] = 280;
+		QSY[number] = 2830;
+		Skil1[number] = "３色激化";
+		Skil2[number] = "チーム内に火、水、木の３属性がそろった時に限り、全員の攻撃力を1.5倍にする。";
+		number = 59;
+		NAME[number] = "カボカーニバル";
+		QSE[number] = 260;
+		QKI[number] = 290;
+		QSY[number] = 935;
+		Skil1[number] = "激・まものフレンズ改二";
+		Skil2[number] = "戦闘後ランダムでＳＳＲ＋以下の敵モンスターをドロップ。連戦時はガチャチケ+10%";
+		number = 60;
+		NAME[number] = "破滅のファラ";
+		QSE[number] = 300;
+		QKI[number] = 204;
+		QSY[number] = 2108;
+		Skil1[number] = "オールキラー";
+		Skil2[number] = "相手の属性に関係なく、弱点扱いでダメージを与える。";
 	}
 
 	public static void kyarasute()
