@@ -2373,15 +2373,15 @@ public class messe : MonoBehaviour
 	{
 		kyarasyousai.me = string.Empty;
 		kyarasyousai.me2 = string.Empty;
-		// The int overload of Random.Range excludes its upper bound, so num is 1, 2 or 3. It is a
+		// The int overload of Random.Range excludes its upper bound, so rann is 1, 2 or 3. It is a
 		// local, so the next call keeps no memory of it.
-		int num = Random.Range(1, 4);
+		int rann = Random.Range(1, 4);
 		// There is no id 0 branch in this chain, so 0 ends with blank fields like any unlisted id.
 		if (id == 9999)
 		{
-			// This is the only place num is read. All three cases are empty, so the drawn number
+			// This is the only place rann is read. All three cases are empty, so the drawn number
 			// has no visible effect.
-			switch (num)
+			switch (rann)
 			{
 			case 1:
 				kyarasyousai.me = string.Empty;
@@ -3679,20 +3679,20 @@ public class messe : MonoBehaviour
 	{
 		// Counts draws plus one: it becomes 2 after the first draw and reaches 101 on the
 		// hundredth, which ends the loop.
-		int num = 1;
+		int kaisuu = 1;
 		while (true)
 		{
 			// Int Random.Range excludes its upper bound, so adding 1 makes taku itself reachable;
 			// taku 3 gives 1, 2 or 3. kaburann is overwritten on every pass, so after the loop it
 			// holds the last draw.
 			kaburann = Random.Range(1, taku + 1);
-			num++;
+			kaisuu++;
 			// This is checked before the comparison. On the hundredth draw the method returns at
 			// once with that draw in kaburann, whether or not it repeats, and skips the update of
 			// maerann. Reaching it takes ninety-nine repeats in a row, each with a one-in-three
 			// chance when taku is 3. With taku 1 and maerann 1, every draw is 1, so this is the
 			// only way out and kaburann ends as 1.
-			if (num > 100)
+			if (kaisuu > 100)
 			{
 				return;
 			}

@@ -48,7 +48,7 @@ public class tyuuto : MonoBehaviour
 		{
 			return;
 		}
-		menubutton component = this.refObj.GetComponent<menubutton>();
+		menubutton menubuttonscript = this.refObj.GetComponent<menubutton>();
 		if (menubutton.TyuutoNow == 194)
 		{
 			menubutton.TyuutoNow = 999;
@@ -98,7 +98,7 @@ public class tyuuto : MonoBehaviour
 				this.Obj[7].SetActive(false);
 				this.tyuu();
 			}
-			else if (menubutton.TyuutoNow == 18 && menubutton.menuiti > 0 && !component.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 18 && menubutton.menuiti > 0 && !menubuttonscript.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[7].SetActive(false);
 				this.Obj[6].SetActive(true);
@@ -119,14 +119,14 @@ public class tyuuto : MonoBehaviour
 				this.Obj[8].SetActive(false);
 				this.tyuu();
 			}
-			else if (menubutton.TyuutoNow == 16 && !component.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 16 && !menubuttonscript.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[0].SetActive(false);
 				PlayerPrefs.SetInt("TyuutoNowPP", menubutton.TyuutoNow);
 				this.Obj[8].SetActive(true);
 				this.Obj[8].transform.position = new Vector3(-7f, -12f, 1f);
 			}
-			else if (menubutton.TyuutoNow == 16 && component.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 16 && menubuttonscript.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[8].SetActive(false);
 			}
@@ -149,7 +149,7 @@ public class tyuuto : MonoBehaviour
 				this.Obj[9].SetActive(false);
 				this.tyuu();
 			}
-			else if (menubutton.TyuutoNow == 11 && component.KouseiH[0].gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 11 && menubuttonscript.KouseiH[0].gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[9].SetActive(true);
 				this.Obj[9].transform.position = new Vector3(-6.2f, -10.6f, 1f);
@@ -166,7 +166,7 @@ public class tyuuto : MonoBehaviour
 			{
 				this.tyuu();
 			}
-			else if (menubutton.TyuutoNow == 9 && component.KouseiH[0].gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 9 && menubuttonscript.KouseiH[0].gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[9].SetActive(true);
 				this.Obj[9].transform.position = new Vector3(-6.1f, -8.4f, 1f);
@@ -183,51 +183,51 @@ public class tyuuto : MonoBehaviour
 				this.Obj[6].SetActive(false);
 				this.tyuu();
 			}
-			else if (menubutton.TyuutoNow == 7 && component.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 7 && menubuttonscript.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[9].SetActive(false);
 				this.Obj[6].SetActive(false);
 				this.Obj[7].SetActive(false);
 				this.Obj[1].SetActive(false);
 			}
-			else if (menubutton.TyuutoNow == 7 && !component.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 7 && !menubuttonscript.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[9].SetActive(false);
 				this.Obj[6].SetActive(true);
 				this.Obj[1].SetActive(false);
 				this.Obj[6].transform.position = new Vector3(-7.7f, -12f, 1f);
 			}
-			else if (menubutton.TyuutoNow == 5 && menubutton.menuiti == 3 && component.KouseiK1.gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 5 && menubutton.menuiti == 3 && menubuttonscript.KouseiK1.gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[6].SetActive(false);
 				this.Obj[7].SetActive(false);
 				this.tyuu();
 			}
-			else if (menubutton.TyuutoNow == 5 && menubutton.menuiti == 3 && !component.MenuObj[31].gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 5 && menubutton.menuiti == 3 && !menubuttonscript.MenuObj[31].gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[6].SetActive(false);
 				this.Obj[7].SetActive(true);
 				this.Obj[7].transform.position = new Vector3(-7.3f, -9f, 1f);
 			}
-			else if (menubutton.TyuutoNow == 5 && component.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 5 && menubuttonscript.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[6].SetActive(false);
 				this.Obj[7].SetActive(false);
 			}
-			else if (menubutton.TyuutoNow == 5 && !component.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
+			else if (menubutton.TyuutoNow == 5 && !menubuttonscript.KouseiKS4.gameObject.activeSelf && this.hyouji == 0)
 			{
 				this.Obj[7].SetActive(false);
 				this.Obj[6].SetActive(true);
 				this.Obj[6].transform.position = new Vector3(-6f, -12f, 1f);
 				this.Obj[3].SetActive(false);
 			}
-			else if (menubutton.TyuutoNow == 4 && !component.KouseiKS4.gameObject.activeSelf)
+			else if (menubutton.TyuutoNow == 4 && !menubuttonscript.KouseiKS4.gameObject.activeSelf)
 			{
 				this.Obj[6].SetActive(false);
 				this.Obj[7].SetActive(false);
 				this.tyuu();
 			}
-			else if (menubutton.TyuutoNow == 2 && this.hyouji == 0 && component.KouseiGN.gameObject.activeSelf)
+			else if (menubutton.TyuutoNow == 2 && this.hyouji == 0 && menubuttonscript.KouseiGN.gameObject.activeSelf)
 			{
 				this.Obj[6].SetActive(false);
 				this.Obj[7].SetActive(true);
