@@ -182,13 +182,13 @@ public partial class menubutton : MonoBehaviour
 
         if (Fileitirann.id < 6)
         {
-            MenuObj[57].GetComponent<UnityEngine.UI.ScrollRect>().enabled = false;
+            MenuObj[57].GetComponent<ScrollRect>().enabled = false;
             MenuObj[58].SetActive(false);
             return;
         }
         else
         {
-            MenuObj[57].GetComponent<UnityEngine.UI.ScrollRect>().enabled = true;
+            MenuObj[57].GetComponent<ScrollRect>().enabled = true;
             MenuObj[58].SetActive(true);
         }
 
