@@ -685,7 +685,7 @@ public class hakennitirann : MonoBehaviour {
             seikoukeisann();
 
             // nokorimoto holds the job's full duration and nokori the remaining time, which starts
-            // equal to it. starttime is the local time as Unix seconds cast to int.
+            // equal to it. starttime is the current time as Unix seconds cast to int.
             time.nokorimoto[menubutton.hakennNo] = datahakenn.Htime[SlotIndex];
             time.nokori[menubutton.hakennNo] = time.nokorimoto[menubutton.hakennNo];
             time.starttime[menubutton.hakennNo] = (int)time.TimeUtil.GetUnixTime(System.DateTime.Now);
