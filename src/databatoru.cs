@@ -1,8 +1,6 @@
 using UnityEngine;
 
 public class databatoru : MonoBehaviour {
-    public databatoru() {
-    }
 
 	public static int[] Bkuria = new int[410];
 

@@ -171,7 +171,7 @@ public static int syokai = 0;
         time.hakennsukitike = 0;
 
         now = (int)TimeUtil.GetUnixTime(System.DateTime.Now);
-        int before = (int)PlayerPrefs.GetInt("maenow", now);
+        int before = PlayerPrefs.GetInt("maenow", now);
         int kankaku = now - before;
         duration = kankaku;
         tokei(0);
