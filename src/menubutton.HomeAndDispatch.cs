@@ -120,8 +120,8 @@ public partial class menubutton : MonoBehaviour
 		}
 		else if (menuiti == 2)
 		{
-			int pkazu = (batotagu - 1) * 3;
-			bato[batoNo + pkazu] = 0;
+			int batoge = (batotagu - 1) * 3;
+			bato[batoNo + batoge] = 0;
 		}
 		else if (menuiti == 3)
 		{

@@ -123,7 +123,7 @@ public partial class menubutton : MonoBehaviour
 	{
 		push = false;
 		presskeyFrames = 0;
-		int bn = (batotagu - 1) * 3;
+		int batoge = (batotagu - 1) * 3;
 
 		if (menuiti == 0 && kannbann > 0)
 		{
@@ -141,20 +141,20 @@ public partial class menubutton : MonoBehaviour
 			kyaraitirann.sentakuID = hakenn[hakennNo];
 			kyaraitirann.yomiID = 2;
 		}
-		else if (menuiti == 2 && bato[hakennNo + bn] > 0 && SentakuKaisya < 999)
+		else if (menuiti == 2 && bato[hakennNo + batoge] > 0 && SentakuKaisya < 999)
 		{
 			nagaosi = 1;
 			kyarasyousai.SentoumaeMikata = 1;
 
-			kyaraitirann.sentakuID = bato[hakennNo + bn];
+			kyaraitirann.sentakuID = bato[hakennNo + batoge];
 			kyaraitirann.yomiID = 2;
 		}
-		else if (menuiti == 2 && bato[hakennNo + bn] > 0)
+		else if (menuiti == 2 && bato[hakennNo + batoge] > 0)
 		{
 			nagaosi = 1;
 			akahazusi();
 
-			kyaraitirann.sentakuID = bato[hakennNo + bn];
+			kyaraitirann.sentakuID = bato[hakennNo + batoge];
 			kyaraitirann.yomiID = 2;
 		}
 		else if (menuiti == 3 && kunnrenn[hakennNo] > 0)

@@ -149,15 +149,15 @@ public partial class menubutton : MonoBehaviour
 			}
 			else if (kyaraitirann.yomiID == 2 && menuiti == 2 && this.nagaosi == 0 && UGuiLongPress.NagaKara == 0)
 			{
-				int pkazu = (batotagu - 1) * 3;
-				for (int i = 1 + pkazu; i <= 3 + pkazu; i++)
+				int batoge = (batotagu - 1) * 3;
+				for (int i = 1 + batoge; i <= 3 + batoge; i++)
 				{
 					if (bato[i] == kyaraitirann.sentakuID)
 					{
 						bato[i] = 0;
 					}
 				}
-				bato[batoNo + pkazu] = kyaraitirann.sentakuID;
+				bato[batoNo + batoge] = kyaraitirann.sentakuID;
 				this.buttonitirannModoru();
 				kyaraitirann.yomiID = 0;
 			}
